@@ -11,10 +11,62 @@ using System.Web;
 
 namespace YouTubeブログ投稿
 {
-	class ComFunc
+	public class ComFunc
 	{
 // 環境設定用
 		public static string scientificName;
+
+		// YouTubeサムネイルの保存先（プログラムのフォルダ\YouTube\thumbnail\<ID>.jpg）
+		public const string YouTubeDirectry = "YouTube";
+		public const string YouTubeThumbnailDir = "thumbnail";
+		public const string YouTubeThumbnailExt = ".jpg";
+
+		// 対象フォーム
+		protected Form _oForm;
+		public Form Form { get { return _oForm; } }
+
+		// 別プロセス起動中フラグ
+		public bool AnotherProcess;
+
+		// フォーム設定
+		protected FormSetting _oFormSetting;
+		protected FormData _FormSetting;
+		protected VariableSetList _variableSetList;
+
+		// フォームの初期化（フォーム毎に実装）
+		public virtual void InitForm()
+		{
+		}
+
+		// 別プロセスの終了（フォーム毎に実装）
+		public virtual void ExitAnotherProsess()
+		{
+		}
+
+		// この端末のIPv4アドレス
+		public string RsIPAddress
+		{
+			get
+			{
+				foreach (System.Net.IPAddress ip in System.Net.Dns.GetHostAddresses(System.Net.Dns.GetHostName()))
+				{
+					if (ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork) return ip.ToString();
+				}
+				return "127.0.0.1";
+			}
+		}
+
+		// フォーム名
+		public string RsFormName
+		{
+			get { return _oForm.Name; }
+		}
+
+		// フォームをアクティブにする
+		public void ActiveWindow()
+		{
+			_oForm.Activate();
+		}
 
 		//ユーザーのデータ保存フォルダ	
 		public static string baseUserDir()

@@ -215,72 +215,63 @@ namespace YouTubeブログ投稿
                                     {
                                         if (r3.Name == "Hit")
                                         {
+                                            // One item is built from all children of a Hit, and one grid row
+                                            // is appended per Hit. item[i] goes to column i, and column 4
+                                            // (source) always receives "yapo".
+                                            string[] item = new string[8];
+                                            item[0] = "t";
+                                            item[1] = "";
+                                            item[2] = "";
+                                            item[3] = "";
+                                            item[4] = "yapo";
+                                            item[5] = "0";
+                                            item[6] = "";
+                                            item[7] = "";
                                             foreach (System.Xml.XmlNode r4 in r3.ChildNodes)
                                             {
-                                                // One grid row is appended for every Hit child whose
-                                                // name starts with 'S'.
-                                                if (r4.Name[0] == 'S')
+                                                if (r4.Name == "Name")
                                                 {
-                                                    // item[i] goes to column i + 1, except that column 5
-                                                    // always receives "yapo" instead of item[4].
-                                                    string[] item = new string[8];
-                                                    item[0] = "t";
-                                                    item[1] = "";
-                                                    item[2] = "";
-                                                    item[3] = "";
-                                                    item[4] = "";
-                                                    item[5] = "0";
-                                                    item[6] = "";
-                                                    item[7] = "";
-
-                                                    if (r4.Name == "Name")
-                                                    {
-                                                        item[2] = r4.InnerText;
-                                                    }
-                                                    if (r4.Name == "RoutePoint" || r4.Name == "Pr")
-                                                    {
-                                                        foreach (System.Xml.XmlNode r5 in r4.ChildNodes)
-                                                        {
-                                                            if (r5.Name == "Price")
-                                                            {
-                                                                item[3] = r5.InnerText;
-                                                            }
-                                                        }
-                                                    }
-                                                    if (r4.Name == "Image")
-                                                    {
-                                                        foreach (System.Xml.XmlNode r5 in r4.ChildNodes)
-                                                        {
-                                                            if (r5.Name == "Medium")
-                                                            {
-                                                                // This stores the raw "IM!…" string with SetData. It
-                                                                // is not parsed into a picture the way AddDetail
-                                                                // would.
-                                                                item[5] = "IM!" + r5.InnerText + "!" + r5.InnerText;
-                                                            }
-                                                        }
-                                                    }
-                                                    if (r4.Name == "Url")
-                                                    {
-                                                        item[6] = "SE!" + r4.InnerText + "!" + r4.InnerText + "!商品画像";
-                                                    }
-                                                    if (r4.Name == "ShopUrl")
-                                                    {
-                                                        item[7] = "SE!" + r4.InnerText + "!ショップページ!商品画像";
-                                                    }
-                                                    // Rows are always appended at the end. Empty rows
-                                                    // created by init() stay above them.
-                                                    mgrid_ad_result.Rows.Count = mgrid_ad_result.Rows.Count + 1;
-                                                    mgrid_ad_result.SetData(mgrid_ad_result.Rows.Count - 1, 1, item[0]);
-                                                    mgrid_ad_result.SetData(mgrid_ad_result.Rows.Count - 1, 2, item[1]);
-                                                    mgrid_ad_result.SetData(mgrid_ad_result.Rows.Count - 1, 3, item[2]);
-                                                    mgrid_ad_result.SetData(mgrid_ad_result.Rows.Count - 1, 4, item[3]);
-                                                    mgrid_ad_result.SetData(mgrid_ad_result.Rows.Count - 1, 5, "yapo");
-                                                    mgrid_ad_result.Cols["image"].ImageAndText = false;
-                                                    mgrid_ad_result.SetData(mgrid_ad_result.Rows.Count - 1, 6, item[5]);
-                                                    mgrid_ad_result.SetData(mgrid_ad_result.Rows.Count - 1, 7, item[6]);
-                                                    mgrid_ad_result.SetData(mgrid_ad_result.Rows.Count - 1, 8, item[7]);
+                                                    item[2] = r4.InnerText;
                                                 }
+                                                if (r4.Name == "RoutePoint" || r4.Name == "Pr")
+                                                {
+                                                    foreach (System.Xml.XmlNode r5 in r4.ChildNodes)
+                                                    {
+                                                        if (r5.Name == "Price")
+                                                        {
+                                                            item[3] = r5.InnerText;
+                                                        }
+                                                    }
+                                                }
+                                                if (r4.Name == "Image")
+                                                {
+                                                    foreach (System.Xml.XmlNode r5 in r4.ChildNodes)
+                                                    {
+                                                        if (r5.Name == "Medium")
+                                                        {
+                                                            // This stores the raw "IM!…" string with SetData. It
+                                                            // is not parsed into a picture the way AddDetail
+                                                            // would.
+                                                            item[5] = "IM!" + r5.InnerText + "!" + r5.InnerText;
+                                                        }
+                                                    }
+                                                }
+                                                if (r4.Name == "Url")
+                                                {
+                                                    item[6] = "SE!" + r4.InnerText + "!" + r4.InnerText + "!商品画像";
+                                                }
+                                                if (r4.Name == "ShopUrl")
+                                                {
+                                                    item[7] = "SE!" + r4.InnerText + "!ショップページ!商品画像";
+                                                }
+                                            }
+                                            // Rows are always appended at the end. Empty rows
+                                            // created by init() stay above them.
+                                            mgrid_ad_result.Rows.Count = mgrid_ad_result.Rows.Count + 1;
+                                            mgrid_ad_result.Cols["image"].ImageAndText = false;
+                                            for (int i = 0; i < item.Length; i++)
+                                            {
+                                                mgrid_ad_result.SetData(mgrid_ad_result.Rows.Count - 1, i, item[i]);
                                             }
                                         }
                                     }
@@ -298,6 +289,14 @@ namespace YouTubeブログ投稿
 
         private void On_textKeyDown(object sender, KeyEventArgs e)
         {
+        }
+
+        /// <summary>
+        /// ﾎﾞﾀﾝ「登録」押し下げ時：本文と変数をﾌｫｰﾑ設定に保存する
+        /// </summary>
+        private void registButton_Click(object sender, EventArgs e)
+        {
+            ((StartFormFuncs)_oFormFuncs).DoRegist();
         }
 
         private void tabIndexChange_Click(object sender, EventArgs e)
@@ -358,7 +357,7 @@ namespace YouTubeブログ投稿
         private void getBlogIds()
         {
             Post oPost = new Post();
-            System.Collections.ArrayList arry = oPost.getBlogIds("sample_user", "<PASSWORD>");
+            System.Collections.ArrayList arry = oPost.getBlogIds(txtInputBlogId.Text, txtPassWard.Text);
 
             // A null result leaves the combo box unchanged.
             if (arry != null)

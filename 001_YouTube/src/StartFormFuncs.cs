@@ -90,7 +90,7 @@ namespace YouTubeブログ投稿
                         setData.sMemo = "";
 
                         // Youtubeの画像を取得する
-                        Youtube youtube = new Youtube();
+                        YouTube youtube = new YouTube();
                         // Fetches the thumbnail from the URL typed in the dialog. Network errors
                         // propagate out of the callback.
                         youtube.getThumbnail(frmYou.YoutubeUrls);

@@ -14,7 +14,7 @@ namespace YouTubeブログ投稿
     /// Serves both as the search runner and as a single result. Each result is a YouTube instance
     /// with its own empty list.
     /// </summary>
-    class YouTube
+    partial class YouTube
     {
         private string _Url;
 

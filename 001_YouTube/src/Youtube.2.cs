@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace YouTubeブログ投稿
 {
-    internal class Youtube
+    partial class YouTube
     {
         public string id;
         public string timestamp;

@@ -1,0 +1,122 @@
+// テスト用の画面操作：UIスレッドでの実行、モーダル画面の操作、メッセージボックスの自動応答
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace YouTubeブログ投稿.Tests
+{
+    static class Ui
+    {
+        /// <summary>閉じたメッセージボックスの本文</summary>
+        public static List<string> Messages = new List<string>();
+        /// <summary>次に答えるボタン（空なら Yes か OK）</summary>
+        public static Queue<DialogResult> Answers = new Queue<DialogResult>();
+
+        /// <summary>新しいデータフォルダでメイン画面を開き、UIスレッドで body を実行する</summary>
+        public static void Run(Action<frmMain> body)
+        {
+            string data = Path.Combine(Path.GetTempPath(), "yt-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            Messages.Clear();
+            Answers.Clear();
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                closer.Tick += (s, e) => AnswerMessageBoxes();
+                closer.Start();
+                frmMain main = new frmMain();
+                try
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    body(main);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    closer.Stop();
+                    main.Close();
+                    main.Dispose();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(120000), "UI test timed out");
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        private static void AnswerMessageBoxes()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (form.GetType().Name != "MessageBoxForm" || !form.Visible) continue;
+                Type type = form.GetType();
+                Messages.Add((string)type.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                Button[] buttons = (Button[])type.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.None;
+                Button button = buttons.FirstOrDefault(b => b != null && b.DialogResult == answer)
+                                ?? buttons.FirstOrDefault(b => b != null && (b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK));
+                button.PerformClick();
+            }
+        }
+
+        /// <summary>open で開くモーダル画面 T が表示されたら act を実行し、まだ開いていれば閉じる</summary>
+        public static void Modal<T>(Action open, Action<T> act) where T : Form
+        {
+            bool shown = false;
+            Exception error = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null || shown) return;
+                shown = true;
+                timer.Stop();
+                try { act(form); }
+                catch (Exception ex) { error = ex; }
+                if (!form.IsDisposed && form.Visible) form.Close();
+            };
+            timer.Start();
+            open();
+            timer.Stop();
+            timer.Dispose();
+            if (error != null) throw new Exception(error.Message, error);
+            Assert.True(shown, typeof(T).Name + " was not shown");
+        }
+
+        /// <summary>メイン画面のメニューから画面 T を開いて act を実行する</summary>
+        public static void Menu<T>(frmMain main, string item, Action<T> act) where T : Form
+        {
+            MenuStrip menu = Find<MenuStrip>(main, "mnsMain");
+            Modal<T>(() => menu.Items[item].PerformClick(), act);
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        public static void Click(Control root, string name)
+        {
+            Find<Button>(root, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static string DataDir
+        {
+            get { return ComFunc.baseUserDir(); }
+        }
+    }
+}
