@@ -193,6 +193,7 @@ namespace YouTubeブログ投稿
             bs51.user_nm  = "ID";
             bs51.pass_nm  = "パスワード";
             bs51.url_rss = "http://rssblog.ameba.jp/<ID>/rss20.xml";
+            BSsites.Add(bs51);
 
             // Entries with an empty url and endpoint carry no address here; exec and getBloginfo
             // take the endpoint from the account record instead.
@@ -205,6 +206,7 @@ namespace YouTubeブログ投稿
             bs80.user_nm  = "ユーザー名";
             bs80.pass_nm  = "パスワード";
             bs80.url_rss = "";
+            BSsites.Add(bs80);
 
             BSsite bs90 = new BSsite();
             bs90.id       = 90;
@@ -215,6 +217,7 @@ namespace YouTubeブログ投稿
             bs90.user_nm  = "ユーザーID";
             bs90.pass_nm  = "パスワード";
             bs90.url_rss = "";
+            BSsites.Add(bs90);
 
 
             return BSsites;

@@ -264,6 +264,20 @@ namespace YouTubeブログ投稿 {
                     clBTsite.title = (string)grdBlog.GetData(i, 1);
                     clBTsite.url = (string)grdBlog.GetData(i, 2);
                     clBTsite.blog_id = (string)grdBlog.GetData(i, 0);
+                    if (frmBsiteList.giSiteId >= 0) {
+                        // 編集時は先頭のブログ行で登録済みのブログを更新する。状態、Ping日など
+                        // この画面に無い項目は登録済みのまま。
+                        BTsite clStored = clBTsiteList.get(frmBsiteList.giSiteId);
+                        clStored.bsite_id = clBTsite.bsite_id;
+                        clStored.user = clBTsite.user;
+                        clStored.pass = clBTsite.pass;
+                        clStored.title = clBTsite.title;
+                        clStored.url = clBTsite.url;
+                        clStored.blog_id = clBTsite.blog_id;
+                        clBTsiteList.Update(clStored);
+                        rec++;
+                        break;
+                    }
                     clBTsiteList.Add(clBTsite);
                     rec++;
                 }

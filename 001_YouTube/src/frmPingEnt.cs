@@ -47,8 +47,8 @@ namespace YouTubeブログ投稿
             PingConfList pingConfList = new PingConfList(); 
 
             //////////////////////////////////////////////////////////
-            //更新か、新規かによって処理が変わる
-            if (pingConf.PngId > 0)
+            //更新か、新規かによって処理が変わる（新規は -1、最初の登録は ID 0）
+            if (pingConf.PngId >= 0)
             {
                 //更新
                 pingConfList.Update(pingConf);

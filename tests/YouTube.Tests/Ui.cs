@@ -53,7 +53,7 @@ namespace YouTubeブログ投稿.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(120000), "UI test timed out");
+            Assert.True(thread.Join(60000), "UI test timed out");
             if (error != null) throw new Exception(error.Message, error);
         }
 
@@ -65,9 +65,9 @@ namespace YouTubeブログ投稿.Tests
                 Type type = form.GetType();
                 Messages.Add((string)type.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                 Button[] buttons = (Button[])type.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.None;
-                Button button = buttons.FirstOrDefault(b => b != null && b.DialogResult == answer)
-                                ?? buttons.FirstOrDefault(b => b != null && (b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK));
+                // Mono のボタンは DialogResult を持たないので文字で選ぶ（既定は先頭の Yes か OK）
+                string answer = Answers.Count > 0 ? Answers.Dequeue().ToString() : "";
+                Button button = buttons.FirstOrDefault(b => b != null && b.Text == answer) ?? buttons[0];
                 button.PerformClick();
             }
         }
