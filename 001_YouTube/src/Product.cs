@@ -206,7 +206,7 @@ namespace YouTubeブログ投稿
         {
             _available = false;
 
-            base_url = base_url_Dennou + page + "&hid=" + aid + "&email=" + email + "&sword=" + HttpUtility.UrlEncode(keywd);
+            base_url = base_url_Dennou_nise + page + "&hid=" + aid + "&email=" + email + "&sword=" + HttpUtility.UrlEncode(keywd);
 
             try
             {

@@ -120,3 +120,28 @@ namespace YouTubeブログ投稿.Tests
         }
     }
 }
+
+namespace YouTubeブログ投稿.Tests
+{
+    /// <summary>テスト用のWebスタンドイン（全テストで1つ、プログラムの通信はこれを経由する）</summary>
+    static class Web
+    {
+        public static readonly WebStub.StubServer Server;
+
+        static Web()
+        {
+            Server = new WebStub.StubServer(Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(WebStub.StubServer).Assembly.CodeBase).LocalPath), "data"));
+            Server.Start(0);
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + Server.Port);
+            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
+        }
+
+        /// <summary>受信済みの投稿とPingを消して使い始める</summary>
+        public static WebStub.StubServer Fresh()
+        {
+            lock (Server.Posts) Server.Posts.Clear();
+            lock (Server.Pings) Server.Pings.Clear();
+            return Server;
+        }
+    }
+}
