@@ -366,12 +366,13 @@ namespace C1.Win.C1FlexGrid
             set { _grid.FixedRows = value; }
         }
 
-        /// <summary>Height of the rows.</summary>
+        /// <summary>Height of the rows; at least the font's height plus 5, as Mono draws no text in a lower cell.</summary>
         public int DefaultSize
         {
             get { return _grid.RowTemplate.Height; }
             set
             {
+                value = Math.Max(value, _grid.Font.Height + 5);
                 _grid.RowTemplate.Height = value;
                 foreach (DataGridViewRow r in ((DataGridView)_grid).Rows) r.Height = value;
             }
