@@ -62,14 +62,24 @@ namespace YouTubeブログ投稿
             mrSetgrdPing();
         }
 
-        private void btnEdit_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 選択行。選択が無ければメッセージを出して -1
+        /// </summary>
+        private int miSelectedRow()
         {
             int row = grdPing.Row;
             if (row < grdPing.Rows.Fixed || row >= grdPing.Rows.Count)
             {
                 MessageBox.Show("Ping送信先を選択してください", "エラー");
-                return;
+                return -1;
             }
+            return row;
+        }
+
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            int row = miSelectedRow();
+            if (row < 0) return;
             giId = int.Parse((string)grdPing.GetData(row, 0));
             gsUrl = (string)grdPing.GetData(row, 1);
             new frmPingEnt().ShowDialog();
@@ -78,12 +88,8 @@ namespace YouTubeブログ投稿
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            int row = grdPing.Row;
-            if (row < grdPing.Rows.Fixed || row >= grdPing.Rows.Count)
-            {
-                MessageBox.Show("Ping送信先を選択してください", "エラー");
-                return;
-            }
+            int row = miSelectedRow();
+            if (row < 0) return;
             new PingConfList().Delete(int.Parse((string)grdPing.GetData(row, 0)));
             mrSetgrdPing();
         }
