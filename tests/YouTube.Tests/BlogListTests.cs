@@ -11,8 +11,7 @@ namespace YouTubeブログ投稿.Tests
         /// <summary>FC2型のブログを登録する（ID は 0 から順に）</summary>
         private static void AddSite(string title)
         {
-            new BTsiteList().Add(new BTsite { bsite_id = 0, title = title, url = "http://" + title + ".example/", senddate = "", pingdate = "",
-                                              blog_id = title, endpoint = "http://blog.fc2.com/xmlrpc.php", api_type = "1", memo = "", user = title, pass = "pw" });
+            Ui.AddSite(0, title, "http://" + title + ".example/", "http://blog.fc2.com/xmlrpc.php", "1", "pw");
         }
 
         private static void Open(frmMain main, System.Action<frmBsiteList, C1FlexGrid> act)

@@ -9,12 +9,6 @@ namespace YouTubeブログ投稿.Tests
 {
     public class PostTests
     {
-        private static void AddSite(int bsiteId, string name, string url, string endpoint, string apiType, string pass)
-        {
-            new BTsiteList().Add(new BTsite { bsite_id = bsiteId, title = name, url = url, senddate = "", pingdate = "", blog_id = name,
-                                              endpoint = endpoint, api_type = apiType, memo = "", user = name, pass = pass });
-        }
-
         private static void Post(frmMain main, string keyword)
         {
             Ui.Find<TextBox>(main, "txtKeyword").Text = keyword;
@@ -27,9 +21,9 @@ namespace YouTubeブログ投稿.Tests
             WebStub.StubServer server = Web.Fresh();
             Ui.Run(main =>
             {
-                AddSite(0, "neko", "http://neko.blog.fc2.com/", "http://blog.fc2.com/xmlrpc.php", "1", "nekopass");
-                AddSite(50, "inu", "http://blog.livedoor.jp/inu/", "http://cms.blog.livedoor.com/atom", "2", "inupass");
-                AddSite(0, "koneko", "http://koneko.blog.fc2.com/", "http://blog.fc2.com/xmlrpc.php", "1", "nekopass");
+                Ui.AddSite(0, "neko", "http://neko.blog.fc2.com/", "http://blog.fc2.com/xmlrpc.php", "1", "nekopass");
+                Ui.AddSite(50, "inu", "http://blog.livedoor.jp/inu/", "http://cms.blog.livedoor.com/atom", "2", "inupass");
+                Ui.AddSite(0, "koneko", "http://koneko.blog.fc2.com/", "http://blog.fc2.com/xmlrpc.php", "1", "nekopass");
                 new BTsiteList().StatusUp(2);
                 new TitleConf { Title1 = "【話題】", Title2 = "", Title3 = "" }.write();
                 new FreeConf { Free1 = "ぜひご覧ください", Free2 = "", Free3 = "" }.write();
@@ -67,7 +61,7 @@ namespace YouTubeブログ投稿.Tests
             WebStub.StubServer server = Web.Fresh();
             Ui.Run(main =>
             {
-                AddSite(0, "neko", "http://neko.blog.fc2.com/", "http://blog.fc2.com/xmlrpc.php", "1", "nekopass");
+                Ui.AddSite(0, "neko", "http://neko.blog.fc2.com/", "http://blog.fc2.com/xmlrpc.php", "1", "nekopass");
                 Timer timer = (Timer)typeof(frmMain).GetField("tmrAuto", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                 Button auto = Ui.Find<Button>(main, "btnAuto");
                 Ui.Find<TextBox>(main, "txtKeyword").Text = "犬";

@@ -114,6 +114,13 @@ namespace YouTubeブログ投稿.Tests
             Application.DoEvents();
         }
 
+        /// <summary>ブログを1件登録する（タイトル、ユーザー、ブログIDは name）</summary>
+        public static void AddSite(int bsiteId, string name, string url, string endpoint, string apiType, string pass)
+        {
+            new BTsiteList().Add(new BTsite { bsite_id = bsiteId, title = name, url = url, senddate = "", pingdate = "", blog_id = name,
+                                              endpoint = endpoint, api_type = apiType, memo = "", user = name, pass = pass });
+        }
+
         public static string DataDir
         {
             get { return ComFunc.baseUserDir(); }

@@ -71,9 +71,8 @@ namespace YouTubeブログ投稿.Tests
             Web.Fresh();
             Ui.Run(main =>
             {
-                BTsiteList sites = new BTsiteList();
-                sites.Add(new BTsite { bsite_id = 0, title = "猫ブログ", url = "", senddate = "", pingdate = "", blog_id = "neko", endpoint = "", api_type = "1", memo = "", user = "neko", pass = "nekopass" });
-                sites.Add(new BTsite { bsite_id = 0, title = "猫ブログ", url = "", senddate = "", pingdate = "", blog_id = "neko", endpoint = "", api_type = "1", memo = "", user = "neko", pass = "bad" });
+                Ui.AddSite(0, "neko", "", "", "1", "nekopass");
+                Ui.AddSite(0, "neko", "", "", "1", "bad");
                 Ui.Menu<frmBsiteList>(main, "mnuBsiteList", list =>
                 {
                     C1FlexGrid grid = Ui.Find<C1FlexGrid>(list, "grdBsite");
@@ -93,10 +92,9 @@ namespace YouTubeブログ投稿.Tests
             WebStub.StubServer server = Web.Fresh();
             Ui.Run(main =>
             {
-                BTsiteList sites = new BTsiteList();
-                sites.Add(new BTsite { bsite_id = 0, title = "猫ブログ", url = "http://neko.blog.fc2.com/", senddate = "", pingdate = "", blog_id = "neko", endpoint = "http://blog.fc2.com/xmlrpc.php", api_type = "1", memo = "", user = "neko", pass = "nekopass" });
-                sites.Add(new BTsite { bsite_id = 50, title = "犬ブログ", url = "http://blog.livedoor.jp/inu/", senddate = "", pingdate = "", blog_id = "inu", endpoint = "http://cms.blog.livedoor.com/atom", api_type = "2", memo = "", user = "inu", pass = "inupass" });
-                sites.Add(new BTsite { bsite_id = 50, title = "犬ブログ", url = "http://blog.livedoor.jp/inu/", senddate = "", pingdate = "", blog_id = "inu", endpoint = "http://cms.blog.livedoor.com/atom", api_type = "2", memo = "", user = "inu", pass = "bad" });
+                Ui.AddSite(0, "neko", "http://neko.blog.fc2.com/", "http://blog.fc2.com/xmlrpc.php", "1", "nekopass");
+                Ui.AddSite(50, "inu", "http://blog.livedoor.jp/inu/", "http://cms.blog.livedoor.com/atom", "2", "inupass");
+                Ui.AddSite(50, "inu", "http://blog.livedoor.jp/inu/", "http://cms.blog.livedoor.com/atom", "2", "bad");
                 BlogUpdate update = new BlogUpdate { update_blog_title = "<猫> & 犬", update_blog_message = "<p>本文</p>", update_blog_publish = 1 };
                 Assert.Equal("[ブログ投稿] 成功しました。", update.exec(new BTsiteList().get(0)));
                 Assert.Equal("", update.exec(new BTsiteList().get(1)));
@@ -117,9 +115,8 @@ namespace YouTubeブログ投稿.Tests
             WebStub.StubServer server = Web.Fresh();
             Ui.Run(main =>
             {
-                BTsiteList sites = new BTsiteList();
                 foreach (string name in new[] { "neko", "koneko", "inu" })
-                    sites.Add(new BTsite { bsite_id = 0, title = name, url = "http://" + name + ".example/", senddate = "", pingdate = "", blog_id = name, endpoint = "", api_type = "1", memo = "", user = name, pass = "" });
+                    Ui.AddSite(0, name, "http://" + name + ".example/", "", "1", "");
                 new PingConfList().Add(new PingConf { PngUrl = "http://ping.example/rpc" });
                 new PingConfList().Add(new PingConf { PngUrl = "http://blogsearch.google.example/ping/RPC2" });
                 Ui.Menu<frmBsiteList>(main, "mnuBsiteList", list =>
