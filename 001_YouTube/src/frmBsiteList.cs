@@ -85,7 +85,9 @@ namespace YouTubeブログ投稿
         private void btnNew_Click(object sender, EventArgs e)
         {
             giSiteId = -1;
-            new frmBsiteReg().ShowDialog();
+            frmBsiteReg frmReg = new frmBsiteReg();
+            frmReg.ShowDialog();
+            frmReg.Dispose();
             mrSetgrdBsite();
         }
 
@@ -94,7 +96,9 @@ namespace YouTubeブログ投稿
             int id = miSelectedId();
             if (id < 0) return;
             giSiteId = id;
-            new frmBsiteReg().ShowDialog();
+            frmBsiteReg frmReg = new frmBsiteReg();
+            frmReg.ShowDialog();
+            frmReg.Dispose();
             mrSetgrdBsite();
         }
 
@@ -120,7 +124,9 @@ namespace YouTubeブログ投稿
             int id = miSelectedId();
             if (id < 0) return;
             giSiteId = id;
-            new frmUpMemo().ShowDialog();
+            frmUpMemo frmMemo = new frmUpMemo();
+            frmMemo.ShowDialog();
+            frmMemo.Dispose();
             mrSetgrdBsite();
         }
 
@@ -139,7 +145,9 @@ namespace YouTubeブログ投稿
                 MessageBox.Show("Ping送信するブログにチェックしてください", "エラー");
                 return;
             }
-            new frmPingSend().ShowDialog();
+            frmPingSend frmSend = new frmPingSend();
+            frmSend.ShowDialog();
+            frmSend.Dispose();
             mrSetgrdBsite();
         }
 

@@ -37,37 +37,51 @@ namespace YouTubeブログ投稿
         #region メニュー
         private void mnuBsiteList_Click(object sender, EventArgs e)
         {
-            new frmBsiteList().ShowDialog();
+            frmBsiteList frmList = new frmBsiteList();
+            frmList.ShowDialog();
+            frmList.Dispose();
         }
 
         private void mnuPingConf_Click(object sender, EventArgs e)
         {
-            new frmPingConf().ShowDialog();
+            frmPingConf frmPing = new frmPingConf();
+            frmPing.ShowDialog();
+            frmPing.Dispose();
         }
 
         private void mnuConfAff_Click(object sender, EventArgs e)
         {
-            new frmConfAff().ShowDialog();
+            frmConfAff frmAff = new frmConfAff();
+            frmAff.ShowDialog();
+            frmAff.Dispose();
         }
 
         private void mnuConfTitle_Click(object sender, EventArgs e)
         {
-            new frmConfTitle().ShowDialog();
+            frmConfTitle frmTitle = new frmConfTitle();
+            frmTitle.ShowDialog();
+            frmTitle.Dispose();
         }
 
         private void mnuConfFree_Click(object sender, EventArgs e)
         {
-            new frmConfFree().ShowDialog();
+            frmConfFree frmFree = new frmConfFree();
+            frmFree.ShowDialog();
+            frmFree.Dispose();
         }
 
         private void mnuConfContribution_Click(object sender, EventArgs e)
         {
-            new frmConfContribution().ShowDialog();
+            frmConfContribution frmContribution = new frmConfContribution();
+            frmContribution.ShowDialog();
+            frmContribution.Dispose();
         }
 
         private void mnuStartForm_Click(object sender, EventArgs e)
         {
-            new StartForm().ShowDialog();
+            StartForm frmStart = new StartForm();
+            frmStart.ShowDialog();
+            frmStart.Dispose();
         }
 
         private void mnuExit_Click(object sender, EventArgs e)

@@ -58,7 +58,9 @@ namespace YouTubeブログ投稿
         {
             giId = -1;
             gsUrl = "";
-            new frmPingEnt().ShowDialog();
+            frmPingEnt frmEnt = new frmPingEnt();
+            frmEnt.ShowDialog();
+            frmEnt.Dispose();
             mrSetgrdPing();
         }
 
@@ -82,7 +84,9 @@ namespace YouTubeブログ投稿
             if (row < 0) return;
             giId = int.Parse((string)grdPing.GetData(row, 0));
             gsUrl = (string)grdPing.GetData(row, 1);
-            new frmPingEnt().ShowDialog();
+            frmPingEnt frmEnt = new frmPingEnt();
+            frmEnt.ShowDialog();
+            frmEnt.Dispose();
             mrSetgrdPing();
         }
 

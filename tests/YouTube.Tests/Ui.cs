@@ -72,17 +72,17 @@ namespace YouTubeブログ投稿.Tests
             }
         }
 
-        /// <summary>open で開くモーダル画面 T が表示されたら act を実行し、まだ開いていれば閉じる</summary>
+        /// <summary>open で開くモーダル画面 T が表示されたら act を実行し、まだ開いていれば閉じる。open から戻った時には破棄されていること</summary>
         public static void Modal<T>(Action open, Action<T> act) where T : Form
         {
-            bool shown = false;
+            T shown = null;
             Exception error = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null || shown) return;
-                shown = true;
+                if (form == null || shown != null) return;
+                shown = form;
                 timer.Stop();
                 try { act(form); }
                 catch (Exception ex) { error = ex; }
@@ -93,7 +93,8 @@ namespace YouTubeブログ投稿.Tests
             timer.Stop();
             timer.Dispose();
             if (error != null) throw new Exception(error.Message, error);
-            Assert.True(shown, typeof(T).Name + " was not shown");
+            Assert.True(shown != null, typeof(T).Name + " was not shown");
+            Assert.True(shown.IsDisposed, typeof(T).Name + " was not disposed");
         }
 
         /// <summary>メイン画面のメニューから画面 T を開いて act を実行する</summary>
