@@ -15,5 +15,13 @@ namespace YouTubeブログ投稿
         public Blog()
         {
         }
+
+        /// <summary>
+        /// cmbBlog に表示する文字列（ブログID）
+        /// </summary>
+        public override string ToString()
+        {
+            return blogid;
+        }
     }
 }

@@ -55,6 +55,7 @@ namespace YouTubeブログ投稿.Tests
                 VariableSetList vars = data.Variables;
                 Assert.Equal("rakuten01", vars.Single(v => v.Name == "RAKUTENID").Value);
                 Assert.Equal("選択2-2", vars.Single(v => v.Name == "DATA2").Value);
+                Assert.Equal("b1", vars.Single(v => v.Name == "BLOGID").Value);
                 Assert.Equal("http://example.fc2.com/", vars.Single(v => v.Name == "BLOGURL").Value);
             });
         }

@@ -179,6 +179,7 @@ namespace YouTubeブログ投稿.Tests
                     Ui.Click(f, "btnGetBlogIds");
                     ComboBox cmb = Ui.Find<ComboBox>(f, "cmbBlog");
                     Assert.Equal(new[] { "neko", "koneko" }, cmb.Items.Cast<Blog>().Select(b => b.blogid));
+                    Assert.Equal("koneko", cmb.GetItemText(cmb.Items[1]));
                     Ui.Click(f, "btnBlogView");
                     // Mono の WebBrowser には表示エンジンが無いので、表示先は login の答えで確かめる
                     Assert.Equal("http://neko.blog.fc2.com/", new Post().login("neko", "nekopass", ""));
