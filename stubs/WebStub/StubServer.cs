@@ -20,13 +20,12 @@ namespace WebStub
     public class Post
     {
         public string BlogUrl, Title, Description, PostId;
-        public bool Publish;
     }
 
     /// <summary>A ping a ping server received.</summary>
     public class Ping
     {
-        public string Server, Name, Url;
+        public string Server, Name;
     }
 
     public class StubServer
@@ -181,22 +180,22 @@ namespace WebStub
                     XElement blog = user.Elements("blog").FirstOrDefault(b => (string)b.Attribute("id") == p[0] as string);
                     if (blog == null) return Fault(802, "ブログがありません");
                     Dictionary<string, object> content = (Dictionary<string, object>)p[3];
-                    return Result(AddPost((string)blog.Attribute("url"), content["title"] as string, content["description"] as string, (bool)p[4]));
+                    return Result(AddPost((string)blog.Attribute("url"), content["title"] as string, content["description"] as string));
                 case "weblogUpdates.ping":
                 case "weblogUpdates.extendedPing":
                     string blogUrl = p.Count > 1 ? p[1] as string : "";
-                    lock (Pings) Pings.Add(new Ping { Server = uri.AbsoluteUri, Name = p.Count > 0 ? p[0] as string : "", Url = blogUrl });
+                    lock (Pings) Pings.Add(new Ping { Server = uri.AbsoluteUri, Name = p.Count > 0 ? p[0] as string : "" });
                     bool error = string.IsNullOrEmpty(blogUrl);
                     return Result(new Dictionary<string, object> { { "flerror", error }, { "message", error ? "ブログのURLがありません" : "Thanks for the ping." } });
             }
             return Fault(-32601, "unknown method " + methodName);
         }
 
-        private string AddPost(string blogUrl, string title, string description, bool publish)
+        private string AddPost(string blogUrl, string title, string description)
         {
             lock (Posts)
             {
-                Post post = new Post { BlogUrl = blogUrl, Title = title, Description = description, Publish = publish, PostId = (Posts.Count + 1).ToString() };
+                Post post = new Post { BlogUrl = blogUrl, Title = title, Description = description, PostId = (Posts.Count + 1).ToString() };
                 Posts.Add(post);
                 return post.PostId;
             }
@@ -262,7 +261,7 @@ namespace WebStub
             string title = HttpUtility.HtmlDecode(Regex.Match(body, "<title[^>]*>(?<t>.*?)</title>", RegexOptions.Singleline).Groups["t"].Value);
             string content = Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Match(body, "<content[^>]*>(?<c>.*?)</content>", RegexOptions.Singleline).Groups["c"].Value));
             string blogUrl = (string)user.Element("blog").Attribute("url");
-            string id = AddPost(blogUrl, title, content, true);
+            string id = AddPost(blogUrl, title, content);
             return new Reply(201, "<?xml version=\"1.0\" encoding=\"utf-8\"?><entry xmlns=\"http://purl.org/atom/ns#\"><title>" + SecurityElementEscape(title) +
                 "</title><id>" + blogUrl + id + "</id><link rel=\"alternate\" type=\"text/html\" href=\"" + blogUrl + id + "\"/></entry>") { Type = "application/atom+xml; charset=utf-8" };
         }
