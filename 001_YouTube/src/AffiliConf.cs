@@ -173,10 +173,11 @@ namespace YouTubeブログ投稿
         /// </summary>
         public void write()
         {
+            System.IO.FileStream outStream = null;
             try
             {
                 // FileMode.Create truncates an existing file before anything new is written.
-                System.IO.FileStream outStream = new System.IO.FileStream(xmlFile, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                outStream = new System.IO.FileStream(xmlFile, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(outStream, System.Text.Encoding.UTF8);
                 writer.Formatting = System.Xml.Formatting.Indented;
 
@@ -229,6 +230,7 @@ namespace YouTubeブログ投稿
             catch (Exception ex)
             {
                 // Unlike read, a failed write is reported to the user.
+                if (outStream != null) outStream.Close();
                 ComFunc.ShowError("エラー発生memo.write：" + ex.Message);
             }
         }

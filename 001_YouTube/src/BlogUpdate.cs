@@ -68,13 +68,13 @@ namespace YouTubeブログ投稿
                 "<methodCall><methodName>blogger.getRecentPosts</methodName>" +
                 "<params>" +
                 "<param><value><string>test</string></value></param>" +
-                "<param><value><string>" + blog_id + "</string></value></param>" +
-                "<param><value><string>" + user + "</string></value></param>" +
-                "<param><value><string>" + pass + "</string></value></param>" +
+                "<param><value><string>" + HttpUtility.HtmlEncode(blog_id) + "</string></value></param>" +
+                "<param><value><string>" + HttpUtility.HtmlEncode(user) + "</string></value></param>" +
+                "<param><value><string>" + HttpUtility.HtmlEncode(pass) + "</string></value></param>" +
                 "<param><value><int>1</int></value></param>" +
                 "</params></methodCall>";
 
-                ComFunc.Log(maskPass(strData, pass));
+                ComFunc.Log(maskPass(strData, HttpUtility.HtmlEncode(pass)));
 
                 //送受信用バイト配列
                 byte[] byteRequestData = System.Text.Encoding.UTF8.GetBytes(strData);
@@ -103,6 +103,8 @@ namespace YouTubeブログ投稿
                 System.IO.Stream resStream = webRes.GetResponseStream();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resStream);
                 string strResult = sr.ReadToEnd();
+                sr.Close();
+                webRes.Close();
                 ComFunc.Log(strResult);  //HTML結果を表示
                 if (String.IsNullOrEmpty(strResult))
                 {
@@ -158,12 +160,12 @@ namespace YouTubeブログ投稿
                     "<methodName>blogger.getUsersBlogs</methodName>" +
                     "<params>" +
                     "<param><value><string>test</string></value></param>" +
-                    "<param><value><string>" + user + "</string></value></param>" +
-                    "<param><value><string>" + pass + "</string></value></param>" +
+                    "<param><value><string>" + HttpUtility.HtmlEncode(user) + "</string></value></param>" +
+                    "<param><value><string>" + HttpUtility.HtmlEncode(pass) + "</string></value></param>" +
                     "</params>" +
                     "</methodCall>";
 
-                    ComFunc.Log(maskPass(strData, pass));
+                    ComFunc.Log(maskPass(strData, HttpUtility.HtmlEncode(pass)));
 
                     //送受信用バイト配列
                     byte[] byteRequestData = System.Text.Encoding.UTF8.GetBytes(strData);
@@ -191,6 +193,8 @@ namespace YouTubeブログ投稿
                     System.IO.Stream resStream = webRes.GetResponseStream();
                     StreamReader sr = new StreamReader(resStream);
                     string strResult = sr.ReadToEnd();
+                    sr.Close();
+                    webRes.Close();
                     ComFunc.Log(strResult);  //HTML結果を表示
                     if (String.IsNullOrEmpty(strResult))
                     {
@@ -360,9 +364,9 @@ namespace YouTubeブログ投稿
                     "<?xml version=\"1.0\" encoding=\"UTF-8\" ?>" +
                     "<methodCall><methodName>metaWeblog.newPost</methodName>" +
                     "<params>" +
-                    "<param><value><string>" + blog_id + "</string></value></param>" +
-                    "<param><value><string>" + user + "</string></value></param>" +
-                    "<param><value><string>" + pass + "</string></value></param>" +
+                    "<param><value><string>" + HttpUtility.HtmlEncode(blog_id) + "</string></value></param>" +
+                    "<param><value><string>" + HttpUtility.HtmlEncode(user) + "</string></value></param>" +
+                    "<param><value><string>" + HttpUtility.HtmlEncode(pass) + "</string></value></param>" +
                     "<param><value><struct>" +
                     "<member><name>title</name><value><string>" + HttpUtility.HtmlEncode(update_blog_title) + "</string></value></member>" +
                     "<member><name>description</name><value><string>" + HttpUtility.HtmlEncode(update_blog_message) + "</string></value></member>" +
@@ -371,7 +375,7 @@ namespace YouTubeブログ投稿
                     "</params></methodCall>";
 
                     ComFunc.Log("ブログ投稿開始：" + endpoint);
-                    ComFunc.Log(maskPass(strData, pass));
+                    ComFunc.Log(maskPass(strData, HttpUtility.HtmlEncode(pass)));
                     //送受信用バイト配列
                     byte[] byteRequestData = System.Text.Encoding.UTF8.GetBytes(strData);
 
@@ -398,6 +402,8 @@ namespace YouTubeブログ投稿
                     System.IO.Stream resStream = webRes.GetResponseStream();
                     StreamReader sr = new StreamReader(resStream);
                     string strResult = sr.ReadToEnd();
+                    sr.Close();
+                    webRes.Close();
                     ComFunc.Log(strResult);  //HTML結果を表示
                     if (String.IsNullOrEmpty(strResult))
                     {
@@ -464,7 +470,7 @@ namespace YouTubeブログ投稿
                 // and characters need no XML escaping.
                 strData =
                     "<?xml version=\"1.0\" encoding=\"UTF-8\" ?>" +
- "<entry xmlns=\"http://purl.org/atom/ns#\">" +
+ "<entry xmlns=\"http://purl.org/atom/ns#\"" +
  "  xmlns:dc=\"http://purl.org/dc/elements/1.1/\">" +
  "<title type=\"text/html\" mode=\"escaped\">" + HttpUtility.HtmlEncode(update_blog_title) + "</title>" +
  "<content type=\"application/xhtml+xml\" mode=\"base64\">" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(update_blog_message)) + "</content>" +
@@ -498,6 +504,8 @@ namespace YouTubeブログ投稿
                 System.IO.Stream resStream = webRes.GetResponseStream();
                 StreamReader sr = new StreamReader(resStream);
                 string strResult = sr.ReadToEnd();
+                sr.Close();
+                webRes.Close();
                 ComFunc.Log(strResult);  //HTML結果を表示
                 if (String.IsNullOrEmpty(strResult))
                 {

@@ -20,8 +20,8 @@ namespace YouTubeブログ投稿
 
 
         /// <summary>
-        /// Read and ReadStatusOk both add to this same list, so a second read on one instance
-        /// returns each site again.
+        /// Read and ReadStatusOk both start this list anew, so a second read on one instance
+        /// returns each site once.
         /// </summary>
         List<BTsite> BTsites;
 
@@ -45,6 +45,7 @@ namespace YouTubeブログ投稿
                  return null;
 
              xmldoc = XElement.Load(xmlFile);
+             BTsites = new List<BTsite>();
 
         IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
                      select lecture;
@@ -83,6 +84,7 @@ namespace YouTubeブログ投稿
                 return null;
 
             xmldoc = XElement.Load(xmlFile);
+            BTsites = new List<BTsite>();
 
             IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
                                                  select lecture;
@@ -288,7 +290,7 @@ namespace YouTubeブログ投稿
                                                  where (int)lecture.Element("id") == index
                                                  select lecture;
 
-            foreach (var item in lecture_list)
+            foreach (var item in lecture_list.ToList())
             {
                item.Remove();
             }

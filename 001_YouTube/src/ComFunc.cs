@@ -200,10 +200,10 @@ namespace YouTubeブログ投稿
 			String lsRtn;
 
 			lsRtn = asStr.Replace("&nbsp;", " ");
-			lsRtn = lsRtn.Replace("&quot;", @"'");
-			lsRtn = lsRtn.Replace("&amp;", "&");
+			lsRtn = lsRtn.Replace("&quot;", "\"");
 			lsRtn = lsRtn.Replace("&lt;", "<");
 			lsRtn = lsRtn.Replace("&gt;", ">");
+			lsRtn = lsRtn.Replace("&amp;", "&");
 			return lsRtn;
 		}//End of gsHtmlPutbackSpecchar
 

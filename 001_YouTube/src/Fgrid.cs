@@ -133,9 +133,12 @@ namespace YouTubeブログ投稿
                             {
                                 WebFunc web = new WebFunc();
                                 web.getFile(imageParts[1], localPath);
-                                // Image.FromFile keeps the file open while the image is alive. A
-                                // later image with the same name targets that same file.
-                                moGrid.SetCellImage(moGrid.Row, col, Image.FromFile(localPath));
+                                // The cell gets a copy, and the image read from the file is disposed
+                                // at once, so the file is not kept open and can be downloaded again.
+                                using (Image image = Image.FromFile(localPath))
+                                {
+                                    moGrid.SetCellImage(moGrid.Row, col, new Bitmap(image));
+                                }
                             }
                         }
                     }
@@ -219,13 +222,14 @@ namespace YouTubeブログ投稿
         /// </summary>
         public ArrayList getChkboxOnData(short aiColChkBox, short aiColData)
         {
-            // Every cell in the checkbox column must hold a bool. A null cell throws when unboxed.
+            // A cell in the checkbox column that holds no bool, such as a blank row left by init,
+            // counts as unchecked.
             ArrayList list = new ArrayList();
             int row = moGrid.Rows.Fixed;
             for (; !(row > moGrid.Rows.Count - 1); row++)
             {
-                Console.WriteLine((bool)moGrid.GetData(row, aiColChkBox));
-                bool isChecked = (bool)moGrid.GetData(row, aiColChkBox);
+                Console.WriteLine(moGrid.GetData(row, aiColChkBox));
+                bool isChecked = moGrid.GetData(row, aiColChkBox) is bool && (bool)moGrid.GetData(row, aiColChkBox);
                 if (isChecked)
                 {
                     list.Add((string)moGrid.GetData(row, aiColData));

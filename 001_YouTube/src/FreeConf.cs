@@ -64,11 +64,10 @@ namespace YouTubeブログ投稿
                     System.Random random = new System.Random(intSeed++);
                     // 乱数の配列
                     System.Collections.ArrayList al = new System.Collections.ArrayList();
-                    // Only empty strings are excluded. A missing element leaves its field null,
-                    // which still passes this test.
-                    if (_Free1 != "") al.Add(_Free1);
-                    if (_Free2 != "") al.Add(_Free2);
-                    if (_Free3 != "") al.Add(_Free3);
+                    // Empty strings are excluded, and so are fields left null by a missing element.
+                    if (!string.IsNullOrEmpty(_Free1)) al.Add(_Free1);
+                    if (!string.IsNullOrEmpty(_Free2)) al.Add(_Free2);
+                    if (!string.IsNullOrEmpty(_Free3)) al.Add(_Free3);
 
                     // The upper bound is exclusive: with only Free1 and Free3 set, iR is 0 or 1.
                     // If all three are empty, al[0] throws and Free keeps its earlier value.
@@ -89,10 +88,11 @@ namespace YouTubeブログ投稿
         public void write()
         {
 
+            FileStream fs = null;
             try
             {
 
-                FileStream fs = new FileStream(xmlFile, FileMode.Create, FileAccess.Write);
+                fs = new FileStream(xmlFile, FileMode.Create, FileAccess.Write);
                 System.Xml.XmlTextWriter xw =
                   new System.Xml.XmlTextWriter(fs, System.Text.Encoding.UTF8);
                 xw.Formatting = System.Xml.Formatting.Indented;
@@ -134,8 +134,10 @@ namespace YouTubeブログ投稿
                 xw.Close();
                 fs.Close();
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                if (fs != null) fs.Close();
+                ComFunc.ShowError("エラー発生memo.write：" + e.Message.ToString());
             }
 
         }

@@ -12,7 +12,7 @@ namespace YouTubeブログ投稿
     class PingConfList
     {
         /// <summary>
-        /// Read appends to this list on every call and does not clear it first.
+        /// Read starts this list anew on every call.
         /// </summary>
         List<PingConf> PingConfs;
         XElement xmldoc;
@@ -60,6 +60,7 @@ namespace YouTubeブログ投稿
             if (!File.Exists(xmlFile)) { return null; }
 
             xmldoc = XElement.Load(xmlFile);
+            PingConfs = new List<PingConf>();
             var xml = from x in xmldoc.Elements("PingConf")
                       select x;
             foreach (var x in xml)
@@ -110,7 +111,7 @@ namespace YouTubeブログ投稿
             var xml = from c in xmldoc.Elements("PingConf")
                       where (int)c.Element("PngId") == index
                       select c;
-            foreach (var x in xml)
+            foreach (var x in xml.ToList())
             {
                 x.Remove();
             }

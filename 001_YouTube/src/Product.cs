@@ -589,7 +589,7 @@ namespace YouTubeブログ投稿
                     data.Img = data.ImgS;
 
                     // 商品画像添付あり/なしの2パターン
-                    if (data.ImgS != "")
+                    if (!string.IsNullOrEmpty(data.ImgS))
                     {
                         string val = "<a href=\"" + HttpUtility.HtmlAttributeEncode(data.Tag) + "\"  target=\"_blank\">" + HttpUtility.HtmlEncode(data.Pnm) + "</a><br />";
                         data.Tag = val + "<a href=\"" + HttpUtility.HtmlAttributeEncode(data.Tag) + "\"  target=\"_blank\"><img src=\"" + HttpUtility.HtmlAttributeEncode(data.ImgS) + "\" align=\"left\" border=\"0\" /></a>";
@@ -610,7 +610,7 @@ namespace YouTubeブログ投稿
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                ComFunc.ShowError("[アマゾン検索]　失敗しました。：" + ex.Message + "\r\n" + base_url);
+                ComFunc.ShowError("[アマゾン検索]　失敗しました。：" + ex.Message + "\r\n" + apiurl);
             }
         }
 

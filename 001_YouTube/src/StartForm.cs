@@ -199,6 +199,7 @@ namespace YouTubeブログ投稿
                     System.Xml.XmlDocument xdoc = new System.Xml.XmlDocument();
                     xdoc.XmlResolver = null;
                     xdoc.Load(stream);
+                    webres.Close();
                     System.Xml.XmlNode xnode = xdoc.DocumentElement;
 
                     // The walk follows root → ResultSet → Result → Hit, matching each level by
@@ -305,8 +306,13 @@ namespace YouTubeブログ投稿
 
             if (blogUpdateCheck.Checked == true)
             {
-                // SelectedItem is null when nothing is chosen, and oBlog.blogid below then throws.
+                // SelectedItem is null when nothing is chosen, and the user is asked to choose one.
                 oBlog = (Blog)cmbBlog.SelectedItem;
+                if (oBlog == null)
+                {
+                    MessageBox.Show("ブログを選択してください", "エラー");
+                    return;
+                }
             }
             else
             {
@@ -323,8 +329,9 @@ namespace YouTubeブログ投稿
 
         private void On_selectedIndexChanged(object sender, EventArgs e)
         {
-            // SelectedItem is null when the index is -1, which makes oBlog.blogid throw.
+            // SelectedItem is null when the index is -1, and nothing is shown then.
             Blog oBlog = (Blog)cmbBlog.SelectedItem;
+            if (oBlog == null) return;
 
             Post mt = new Post();
             string response;
@@ -338,7 +345,7 @@ namespace YouTubeブログ投稿
             if (blogUpdateCheck.Checked == true)
             {
                 this.cmbBlog.Enabled = true;
-                // Items are appended without clearing, so each check adds the whole list again.
+                // The list is fetched again and replaces the one shown.
                 getBlogIds();
             }
             else
@@ -364,6 +371,7 @@ namespace YouTubeブログ投稿
             {
                 // BeginUpdate and EndUpdate avoid a repaint for each added item.
                 cmbBlog.BeginUpdate();
+                this.cmbBlog.Items.Clear();
                 foreach (Blog o in arry)
                 {
                     this.cmbBlog.Items.Add(o);

@@ -78,7 +78,7 @@ namespace YouTubeブログ投稿
                 if (set.iDo == "図")
                 {
                     // The record is filled only inside GetContent. If the dialog closes without
-                    // calling it, a Setting with default fields is added.
+                    // calling it, nothing is added.
                     var setData = new Setting();
                     // 動的ｲﾍﾞﾝﾄで内容を抽出する
                     YoutubeAttest frmYou = new YoutubeAttest();
@@ -113,8 +113,8 @@ namespace YouTubeブログ投稿
                     frmYou.ShowDialog();
                     // destoryしてから抜けること。 2009/01/30
                     frmYou.Dispose();
-                    // The record is added after the dialog closes, whether or not GetContent ran.
-                    sets.Add(setData);
+                    // The record is added after the dialog closes, only when GetContent ran.
+                    if (setData.iDo == "図") sets.Add(setData);
                 }
                 // 「文字」または、「それ以外」の場合は、そのままDataSetに値を突っ込む
                 else
@@ -127,8 +127,7 @@ namespace YouTubeブログ投稿
         }
 
         /// <summary>
-        /// listBox1, listBox2, listBox3 and cmbBlog must each have a selection, or a
-        /// NullReferenceException occurs before anything is saved.
+        /// A list box or cmbBlog with no selection saves its variables as "".
         /// </summary>
         public void DoRegist()
         {
@@ -144,11 +143,11 @@ namespace YouTubeブログ投稿
             _variableSetList.Set("NARROWING", ((StartForm)_oForm).variable_ad_narrow_area.Text, "");
             _variableSetList.Set("ENCODING", ((StartForm)_oForm).variable_encoding_area.Text, "");
             // ▼アドレス１
-            _variableSetList.Set("DATA1", ((StartForm)_oForm).listBox1.SelectedItem.ToString(), "");
+            _variableSetList.Set("DATA1", Convert.ToString(((StartForm)_oForm).listBox1.SelectedItem), "");
             // ▼アドレス２
-            _variableSetList.Set("DATA2", ((StartForm)_oForm).listBox2.SelectedItem.ToString(), "");
+            _variableSetList.Set("DATA2", Convert.ToString(((StartForm)_oForm).listBox2.SelectedItem), "");
             // ▼アドレス３
-            _variableSetList.Set("DATA3", ((StartForm)_oForm).listBox3.SelectedItem.ToString(), "");
+            _variableSetList.Set("DATA3", Convert.ToString(((StartForm)_oForm).listBox3.SelectedItem), "");
             // ▼RAKUTEN.LOGINID
             _variableSetList.Set("RAKUTEN.LOGINID", ((StartForm)_oForm).variable_indestiny_id.Text, "");
             // ▼RAKUTEN.PASSWORD
@@ -158,10 +157,10 @@ namespace YouTubeブログ投稿
             // ▼ブログＩＤ取得 2009/02/06
             _variableSetList.Set("BLOGID", ((StartForm)_oForm).cmbBlog.Text, "");
 
-            // The combo box must hold a Blog as its selected item, not only typed text.
+            // Only a Blog chosen in the combo box gives a URL and a name; typed text gives "".
             Blog selectBlog = (Blog)((StartForm)_oForm).cmbBlog.SelectedItem;
-            _variableSetList.Set("BLOGURL", selectBlog.url, "");
-            _variableSetList.Set("BLOGNAME", selectBlog.blogName, "");
+            _variableSetList.Set("BLOGURL", selectBlog == null ? "" : selectBlog.url, "");
+            _variableSetList.Set("BLOGNAME", selectBlog == null ? "" : selectBlog.blogName, "");
 
             // ▼外部URLタグ
             _variableSetList.Set("URLTEXT", ((StartForm)_oForm).variable_ad_captioned.Text, "");

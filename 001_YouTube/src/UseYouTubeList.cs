@@ -40,6 +40,7 @@ namespace YouTubeブログ投稿
 
             //開く
             xmldoc = XElement.Load(xmlFile);
+            UseYouTubes = new List<UseYouTube>();
 
             var UseYouTubeElements = from x in xmldoc.Elements("UseYouTube")
             select x;

@@ -37,9 +37,9 @@ namespace YouTubeブログ投稿
             set { _Description = value; }
         }
         /// <summary>
-        /// Query prefix that find and find2 extend by appending the URL-encoded keyword after
-        /// "vq=". The format value here matches the yt:format that the content pattern in find
-        /// requires.
+        /// Query prefix. find and find2 each build their own URL from it with the URL-encoded
+        /// keyword after "vq=", so a second search sends only its own keyword. The format value
+        /// here matches the yt:format that the content pattern in find requires.
         /// </summary>
         private string base_url = "http://gdata.youtube.com/feeds/api/videos?" +
                                   "orderby=viewCount&" + 
@@ -53,19 +53,19 @@ namespace YouTubeブログ投稿
         }
         /// <summary>
         /// Scrapes the feed with regular expressions and adds one result per entry whose media
-        /// group yields a non-empty Url. Any exception is swallowed, so the list keeps whatever was
+        /// group yields a non-empty Url. Any exception is logged, and the list keeps whatever was
         /// collected before the failure.
         /// </summary>
         public void find(string keywd)
         {
             _available = false;
-            base_url += HttpUtility.UrlEncode(keywd);
+            string url = base_url + HttpUtility.UrlEncode(keywd);
             try
             {
-                System.Console.WriteLine(base_url);
-                ComFunc.Log(base_url);
+                System.Console.WriteLine(url);
+                ComFunc.Log(url);
                 WebClient wc = new WebClient();
-                Stream st = wc.OpenRead(base_url);
+                Stream st = wc.OpenRead(url);
                 StreamReader sr = new StreamReader(st);
                 string strResult = sr.ReadToEnd();
                 sr.Close();
@@ -113,8 +113,9 @@ namespace YouTubeブログ投稿
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ComFunc.Log("[YouTube検索] 失敗しました。：" + ex.Message);
             }
         }
         /// <summary>
@@ -124,11 +125,11 @@ namespace YouTubeブログ投稿
         public void find2(string keywd)
         {
             _available = false;
-            base_url += HttpUtility.UrlEncode(keywd);
+            string url = base_url + HttpUtility.UrlEncode(keywd);
             try
             {
-                System.Console.WriteLine(base_url);
-                using (XmlReader reader = XmlReader.Create(base_url))
+                System.Console.WriteLine(url);
+                using (XmlReader reader = XmlReader.Create(url))
                 {
                     SyndicationFeed feed = SyndicationFeed.Load(reader);
                     System.Console.WriteLine("title:" + feed.Title.Text);

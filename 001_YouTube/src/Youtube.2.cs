@@ -21,6 +21,8 @@ namespace YouTubeブログ投稿
             System.IO.Stream stream = webres.GetResponseStream();
             System.IO.StreamReader sr = new System.IO.StreamReader(stream);
             string html = sr.ReadToEnd().ToString();                 // htmlを取る
+            sr.Close();
+            webres.Close();
             string emit1 = "img\" src=\"";
             string emit2 = "/0.jpg";
             // The loop moves count1 past the marker, 10 characters. If the marker is missing,
@@ -32,7 +34,7 @@ namespace YouTubeブログ投稿
             }
             // The end is found by searching for "/0.jpg" from count1 onward, so both markers must
             // occur in the page.
-            int count2 = (html.LastIndexOf(emit2, count1, (html.Length - count1))) + 7;
+            int count2 = (html.IndexOf(emit2, count1, (html.Length - count1))) + 7;
             thumbnailURL = html.Substring(count1, (count2 - count1));
         }
     }

@@ -175,7 +175,7 @@ namespace YouTubeブログ投稿 {
                 return;
             }
 
-            if (txtPass.Text == "") {
+            if ((txtPass.Enabled == true) && (txtPass.Text == "")) {
                 MessageBox.Show(lblPass.Text + "を入力してください", "エラー");
                 txtPass.Select();
                 return;
@@ -198,7 +198,10 @@ namespace YouTubeブログ投稿 {
 
             BlogUpdate clBlog = new BlogUpdate();
             List<Blog> Blogs = clBlog.getBloginfo(clBTsite);
-            if (Blogs == null) return;
+            if (Blogs == null) {
+                pnlMsg.Visible = false;
+                return;
+            }
 
             int rec=0;
             foreach (Blog Blog in Blogs) {
@@ -236,7 +239,7 @@ namespace YouTubeブログ投稿 {
                 return;
             }
 
-            if (txtPass.Text == "") {
+            if ((txtPass.Enabled == true) && (txtPass.Text == "")) {
                 MessageBox.Show(lblPass.Text + "を入力してください", "エラー");
                 txtPass.Select();
                 return;

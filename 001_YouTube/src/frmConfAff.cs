@@ -255,7 +255,7 @@ namespace YouTubeブログ投稿
                 txtA8mat.Visible = true;
                 lblA8mat.Visible = true;
                 txtValueSid.Visible = false;
-                
+                lblValue1.Visible = false;
                 radYahoo.Visible = false;
 
                 txtValuePDY.Visible = false;

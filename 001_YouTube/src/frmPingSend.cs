@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;
 using System.Xml;
+using System.Web;
 
 namespace YouTubeブログ投稿
 {
@@ -154,6 +155,7 @@ namespace YouTubeブログ投稿
             }
             catch (Exception ex)
             {
+                msg(ex.Message);
             }
 
         }
@@ -184,7 +186,7 @@ namespace YouTubeブログ投稿
                     strSoap = strSoap + "<param><value><string>{2}</string></value></param>";
                     strSoap = strSoap + "<param><value><string>{3}</string></value></param>";
                     strSoap = strSoap + "</params></methodCall>";
-                    strSoap = string.Format(strSoap,asBlogNm,asBlogUrl,asBlogUrl,asBlogUrl + "/atom.xml");
+                    strSoap = string.Format(strSoap,HttpUtility.HtmlEncode(asBlogNm),HttpUtility.HtmlEncode(asBlogUrl),HttpUtility.HtmlEncode(asBlogUrl),HttpUtility.HtmlEncode(asBlogUrl + "/atom.xml"));
                 }
                 else
                 {
@@ -195,7 +197,7 @@ namespace YouTubeブログ投稿
                     strSoap = strSoap + @"<param><value><string>{0}</string></value></param>" + "";
                     strSoap = strSoap + @"<param><value><string>{1}</string></value></param>" + "";
                     strSoap = strSoap + @"</params></methodCall>" + "";
-                    strSoap = string.Format(strSoap,asBlogNm,asBlogUrl);//pingにはURLの指定も必要
+                    strSoap = string.Format(strSoap,HttpUtility.HtmlEncode(asBlogNm),HttpUtility.HtmlEncode(asBlogUrl));//pingにはURLの指定も必要
                 }
 
                 //文字列をbyte型配列に変換
@@ -242,6 +244,8 @@ namespace YouTubeブログ投稿
                 StreamReader sr = new StreamReader(resStrm);
                 //Streamの終端まで全て読み込む
                 string sResult = sr.ReadToEnd();
+                sr.Close();
+                hwrSoap.Close();
                 if (string.IsNullOrEmpty(sResult))
                 {
                     msg(asPngnm + " Ping送信先からレスポンスがありません");
@@ -268,8 +272,8 @@ namespace YouTubeブログ投稿
                 //>0で異常0で正常,boolean の TrueーFalse
                 for (; m.Success; m = m.NextMatch())
                 {
-                    // Only a value other than "0" or "1" marks the response as failed.
-                    if (m.Groups["boolean"].Value != "0" & m.Groups["boolean"].Value != "1")
+                    // Any value other than "0" marks the response as failed.
+                    if (m.Groups["boolean"].Value != "0")
                     {
                         mbErr = true;
                     }

@@ -63,11 +63,10 @@ namespace YouTubeブログ投稿
                     System.Random random = new System.Random(intSeed++);
                     // 乱数の配列
                     System.Collections.ArrayList al = new System.Collections.ArrayList();
-                    // Only empty strings are excluded. A missing element leaves its field null,
-                    // which still passes this test.
-                    if (_Title1 != "") al.Add(_Title1);
-                    if (_Title2 != "") al.Add(_Title2);
-                    if (_Title3 != "") al.Add(_Title3);
+                    // Empty strings are excluded, and so are fields left null by a missing element.
+                    if (!string.IsNullOrEmpty(_Title1)) al.Add(_Title1);
+                    if (!string.IsNullOrEmpty(_Title2)) al.Add(_Title2);
+                    if (!string.IsNullOrEmpty(_Title3)) al.Add(_Title3);
 
                     // The upper bound is exclusive: with only Title2 and Title3 set, iR is 0 or 1.
                     // If all three are empty, al[0] throws and Title keeps its earlier value.
@@ -89,10 +88,11 @@ namespace YouTubeブログ投稿
         public void write()
         {
 
+            FileStream fs = null;
             try
             {
 
-                FileStream fs = new FileStream(xmlFile, FileMode.Create, FileAccess.Write);
+                fs = new FileStream(xmlFile, FileMode.Create, FileAccess.Write);
                 System.Xml.XmlTextWriter xw =
                   new System.Xml.XmlTextWriter(fs, System.Text.Encoding.UTF8);
                 xw.Formatting = System.Xml.Formatting.Indented;
@@ -136,6 +136,7 @@ namespace YouTubeブログ投稿
             }
             catch (Exception e)
             {
+                if (fs != null) fs.Close();
                 ComFunc.ShowError("エラー発生memo.write：" + e.Message.ToString());
             }
         }

@@ -52,7 +52,9 @@ namespace YouTubeブログ投稿.Tests
                 Assert.Equal("newpw", edited.pass);
                 Assert.Equal("ベータ", edited.title);
                 Assert.Equal(1, edited.status);
-                Assert.Equal(2, new BTsiteList().Read().Count);
+                BTsiteList store = new BTsiteList();
+                store.Read();
+                Assert.Equal(2, store.Read().Count);
             });
         }
 
@@ -69,7 +71,9 @@ namespace YouTubeブログ投稿.Tests
                     grid.Row = 1;
                     Ui.Click(f, "btnStatus");
                     Assert.Equal("無効", grid.GetData(1, 4));
-                    Assert.Equal(new[] { 1, 2 }, new BTsiteList().ReadStatusOk().Select(s => s.id));
+                    BTsiteList store = new BTsiteList();
+                    store.ReadStatusOk();
+                    Assert.Equal(new[] { 1, 2 }, store.ReadStatusOk().Select(s => s.id));
 
                     grid.Row = 2;
                     Ui.Modal<frmUpMemo>(() => Ui.Click(f, "btnMemo"), memo =>
@@ -109,6 +113,15 @@ namespace YouTubeブログ投稿.Tests
                     Ui.Modal<frmPingSend>(() => Ui.Click(f, "btnPing"), ping => { });
                     Assert.Equal(new object[] { "0", "2" }, frmBsiteList.selList.ToArray());
                 });
+                // init が残す空行のチェック欄は未選択として数える
+                C1FlexGrid blank = new C1FlexGrid();
+                Fgrid fgrid = new Fgrid(blank);
+                fgrid.init("選択:cc:40\tID:lc:40");
+                blank.Cols[0].DataType = typeof(bool);
+                blank.SetData(1, 0, true);
+                blank.SetData(1, 1, "7");
+                Assert.True(blank.Rows.Count > 2);
+                Assert.Equal(new object[] { "7" }, fgrid.getChkboxOnData(0, 1).ToArray());
             });
         }
 

@@ -47,16 +47,24 @@ namespace YouTubeブログ投稿.Tests
                     cmb.SelectedIndex = 0;
                     Ui.Click(f, "registButton");
                     ip = new StartFormFuncs(f).RsIPAddress;
+                    VariableSetList first = FormSetting.GetInstance().GetData(ip, "StartForm").Variables;
+                    Assert.Equal("b1", first.Single(v => v.Name == "BLOGID").Value);
+                    Assert.Equal("http://example.fc2.com/", first.Single(v => v.Name == "BLOGURL").Value);
+
+                    // 選択の無いアドレスとブログは空で登録する
+                    Ui.Find<ListBox>(f, "listBox3").SelectedIndex = -1;
+                    cmb.SelectedIndex = -1;
+                    Ui.Click(f, "registButton");
                 });
                 FormData data = FormSetting.GetInstance().GetData(ip, "StartForm");
-                Setting body = data.GetSettings().Single();
+                Setting body = data.GetSettings().First();
                 Assert.Equal("本", body.iDo);
                 Assert.Equal("本文です", body.sType);
                 VariableSetList vars = data.Variables;
                 Assert.Equal("rakuten01", vars.Single(v => v.Name == "RAKUTENID").Value);
                 Assert.Equal("選択2-2", vars.Single(v => v.Name == "DATA2").Value);
-                Assert.Equal("b1", vars.Single(v => v.Name == "BLOGID").Value);
-                Assert.Equal("http://example.fc2.com/", vars.Single(v => v.Name == "BLOGURL").Value);
+                Assert.Equal("", vars.Single(v => v.Name == "DATA3").Value);
+                Assert.Equal("", vars.Single(v => v.Name == "BLOGURL").Value);
             });
         }
     }

@@ -144,6 +144,23 @@ namespace YouTubeブログ投稿.Tests
             System.Net.ServicePointManager.DefaultConnectionLimit = 100;
         }
 
+        /// <summary>
+        /// 接続先ごとの接続を1本に限って body を実行する（応答を閉じ忘れると、同じ接続先への続く要求が待たされる）。
+        /// 別名のプロキシを使うので、接続の管理はこの中で新しく作られる
+        /// </summary>
+        public static void OneConnection(Action body)
+        {
+            System.Net.IWebProxy saved = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://localhost:" + Server.Port);
+            System.Net.ServicePointManager.DefaultConnectionLimit = 1;
+            try { body(); }
+            finally
+            {
+                System.Net.ServicePointManager.DefaultConnectionLimit = 100;
+                System.Net.WebRequest.DefaultWebProxy = saved;
+            }
+        }
+
         /// <summary>受信済みの投稿とPingを消して使い始める</summary>
         public static WebStub.StubServer Fresh()
         {

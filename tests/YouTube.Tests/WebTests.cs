@@ -45,6 +45,9 @@ namespace YouTubeブログ投稿.Tests
                 Assert.Equal(new[] { "http://neko.blog.fc2.com/", "http://koneko.blog.fc2.com/" }, sites.Select(s => s.url));
                 Assert.Equal("http://blog.fc2.com/xmlrpc.php", sites[0].endpoint);
                 Assert.Equal("koneko", sites[1].blog_id);
+
+                Register(list, "FC2 BLOG", "tama", "ta&ma<3", null, grid => Assert.Equal("tama&mike", grid.GetData(1, 0)));
+                Assert.Equal("http://tama.blog.fc2.com/", new BTsiteList().get(2).url);
             }));
         }
 
@@ -73,6 +76,7 @@ namespace YouTubeブログ投稿.Tests
             {
                 Ui.AddSite(0, "neko", "", "", "1", "nekopass");
                 Ui.AddSite(0, "neko", "", "", "1", "bad");
+                Ui.AddSite(0, "tama", "", "", "1", "ta&ma<3");
                 Ui.Menu<frmBsiteList>(main, "mnuBsiteList", list =>
                 {
                     C1FlexGrid grid = Ui.Find<C1FlexGrid>(list, "grdBsite");
@@ -82,6 +86,9 @@ namespace YouTubeブログ投稿.Tests
                     grid.Row = 2;
                     Ui.Click(list, "btnTest");
                     Assert.StartsWith("[接続テスト] 失敗しました。", Ui.Messages.Last());
+                    grid.Row = 3;
+                    Ui.Click(list, "btnTest");
+                    Assert.Equal("[接続テスト] 成功しました。", Ui.Messages.Last());
                 });
             });
         }
@@ -99,8 +106,10 @@ namespace YouTubeブログ投稿.Tests
                 Assert.Equal("[ブログ投稿] 成功しました。", update.exec(new BTsiteList().get(0)));
                 Assert.Equal("", update.exec(new BTsiteList().get(1)));
                 update.exec(new BTsiteList().get(2));
+                Assert.Equal("[ブログ投稿] 成功しました。", update.exec(new BTsite { id = 3, blog_id = "tama&mike", user = "tama", pass = "ta&ma<3",
+                                                                              endpoint = "http://blog.fc2.com/xmlrpc.php", api_type = "1" }));
 
-                Assert.Equal(new[] { "http://neko.blog.fc2.com/", "http://blog.livedoor.jp/inu/" }, server.Posts.Select(p => p.BlogUrl));
+                Assert.Equal(new[] { "http://neko.blog.fc2.com/", "http://blog.livedoor.jp/inu/", "http://tama.blog.fc2.com/" }, server.Posts.Select(p => p.BlogUrl));
                 Assert.All(server.Posts, p => Assert.Equal("<猫> & 犬", p.Title));
                 Assert.All(server.Posts, p => Assert.Equal("<p>本文</p>", p.Description));
                 Assert.NotEqual("", new BTsiteList().get(0).senddate);
@@ -115,8 +124,9 @@ namespace YouTubeブログ投稿.Tests
             WebStub.StubServer server = Web.Fresh();
             Ui.Run(main =>
             {
-                foreach (string name in new[] { "neko", "koneko", "inu" })
+                foreach (string name in new[] { "neko", "koneko", "inu", "猫&犬" })
                     Ui.AddSite(0, name, "http://" + name + ".example/", "", "1", "");
+                Ui.AddSite(0, "nourl", "", "", "1", "");
                 new PingConfList().Add(new PingConf { PngUrl = "http://ping.example/rpc" });
                 new PingConfList().Add(new PingConf { PngUrl = "http://blogsearch.google.example/ping/RPC2" });
                 Ui.Menu<frmBsiteList>(main, "mnuBsiteList", list =>
@@ -124,14 +134,66 @@ namespace YouTubeブログ投稿.Tests
                     C1FlexGrid grid = Ui.Find<C1FlexGrid>(list, "grdBsite");
                     grid.SetData(1, 0, true);
                     grid.SetData(3, 0, true);
-                    Ui.Modal<frmPingSend>(() => Ui.Click(list, "btnPing"), ping => Ui.Click(ping, "btnPing"));
+                    grid.SetData(4, 0, true);
+                    grid.SetData(5, 0, true);
+                    Ui.Modal<frmPingSend>(() => Ui.Click(list, "btnPing"), ping =>
+                    {
+                        Ui.Click(ping, "btnPing");
+                        // URL の無いブログにはサーバーが flerror 1 を返す
+                        string log = Ui.Find<TextBox>(ping, "txtMsg").Text;
+                        Assert.Equal(6, log.Split('\n').Count(l => l.EndsWith("Ping送信成功")));
+                        Assert.Equal(2, log.Split('\n').Count(l => l.EndsWith("Ping送信失敗！！")));
+                    });
                     Assert.Equal("Ping送信終了", Ui.Messages.Last());
                 });
-                Assert.Equal(4, server.Pings.Count);
-                Assert.Equal(new[] { "neko", "neko", "inu", "inu" }, server.Pings.Select(p => p.Name));
-                Assert.Equal(2, server.Pings.Count(p => p.Server == "http://ping.example/rpc"));
+                Assert.Equal(8, server.Pings.Count);
+                Assert.Equal(new[] { "neko", "neko", "inu", "inu", "猫&犬", "猫&犬", "nourl", "nourl" }, server.Pings.Select(p => p.Name));
+                Assert.Equal(4, server.Pings.Count(p => p.Server == "http://ping.example/rpc"));
                 Assert.NotEqual("", new BTsiteList().get(0).pingdate);
                 Assert.Equal("", new BTsiteList().get(1).pingdate);
+            });
+        }
+
+        [Fact]
+        public void EveryReplyIsClosedSoOneConnectionCarriesEveryRequest()
+        {
+            WebStub.StubServer server = Web.Fresh();
+            Ui.Run(main =>
+            {
+                Ui.AddSite(0, "neko", "http://neko.blog.fc2.com/", "http://blog.fc2.com/xmlrpc.php", "1", "nekopass");
+                Ui.AddSite(50, "inu", "http://blog.livedoor.jp/inu/", "http://cms.blog.livedoor.com/atom", "2", "inupass");
+                new PingConfList().Add(new PingConf { PngUrl = "http://ping.example/rpc" });
+                new Conf { Yahoo_AppId = "yahoo-app-01" }.write();
+                // 閉じ忘れた応答があると、同じ接続先への3回目の要求が待たされて失敗する
+                Web.OneConnection(() =>
+                {
+                    BlogUpdate update = new BlogUpdate { update_blog_title = "猫", update_blog_message = "本文" };
+                    for (int i = 0; i < 3; i++)
+                    {
+                        update.test(new BTsiteList().get(0));
+                        Assert.Equal("[接続テスト] 成功しました。", Ui.Messages.Last());
+                        Assert.Equal(2, update.getBloginfo(new BTsiteList().get(0)).Count);
+                        Assert.Equal("[ブログ投稿] 成功しました。", update.exec(new BTsiteList().get(0)));
+                        update.exec(new BTsiteList().get(1));
+                    }
+                    Ui.Menu<frmBsiteList>(main, "mnuBsiteList", list =>
+                    {
+                        Ui.Find<C1FlexGrid>(list, "grdBsite").SetData(1, 0, true);
+                        Ui.Modal<frmPingSend>(() => Ui.Click(list, "btnPing"), ping =>
+                        {
+                            for (int i = 0; i < 3; i++) Ui.Click(ping, "btnPing");
+                        });
+                    });
+                    Ui.Menu<StartForm>(main, "mnuStartForm", f =>
+                    {
+                        Ui.Find<TextBox>(f, "txt_ad_serch").Text = "猫";
+                        for (int i = 0; i < 3; i++)
+                            typeof(StartForm).GetMethod("txt_yt_url_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                                .Invoke(f, new object[] { f, new KeyEventArgs(Keys.Enter) });
+                    });
+                });
+                Assert.Equal(6, server.Posts.Count);
+                Assert.Equal(3, server.Pings.Count);
             });
         }
 
@@ -145,6 +207,9 @@ namespace YouTubeブログ投稿.Tests
             Assert.Equal(new[] { "猫のダンス", "眠る子猫", "ジャンプする猫" }, videos.Select(v => v.Title));
             Assert.Equal("http://www.youtube.com/v/nekoDance01?f=videos", videos[0].Url);
             Assert.Equal("音楽に合わせて踊る猫", videos[0].Description);
+            youTube.find("犬");
+            Assert.Equal("犬の散歩", videos.Last().Title);
+            Assert.Equal(4, videos.Count);
         }
 
         [Fact]
@@ -184,6 +249,13 @@ namespace YouTubeブログ投稿.Tests
                     // Mono の WebBrowser には表示エンジンが無いので、表示先は login の答えで確かめる
                     Assert.Equal("http://neko.blog.fc2.com/", new Post().login("neko", "nekopass", ""));
                     Assert.Equal("http://blog.fc2.com/", new Post().login("neko", "bad", ""));
+
+                    // 選択が無くなっても（取得し直した時の -1）落ちず、ブログ更新で表示するには選び直す
+                    cmb.SelectedIndex = 1;
+                    cmb.SelectedIndex = -1;
+                    Ui.Find<CheckBox>(f, "blogUpdateCheck").Checked = true;
+                    Ui.Click(f, "btnBlogView");
+                    Assert.Equal("ブログを選択してください", Ui.Messages.Last());
                 });
             });
         }
