@@ -229,7 +229,7 @@ namespace YouTubeブログ投稿
             for (; !(row > moGrid.Rows.Count - 1); row++)
             {
                 Console.WriteLine(moGrid.GetData(row, aiColChkBox));
-                bool isChecked = moGrid.GetData(row, aiColChkBox) is bool && (bool)moGrid.GetData(row, aiColChkBox);
+                bool isChecked = Equals(moGrid.GetData(row, aiColChkBox), true);
                 if (isChecked)
                 {
                     list.Add((string)moGrid.GetData(row, aiColData));

@@ -151,12 +151,13 @@ namespace YouTubeブログ投稿.Tests
         public static void OneConnection(Action body)
         {
             System.Net.IWebProxy saved = System.Net.WebRequest.DefaultWebProxy;
+            int limit = System.Net.ServicePointManager.DefaultConnectionLimit;
             System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://localhost:" + Server.Port);
             System.Net.ServicePointManager.DefaultConnectionLimit = 1;
             try { body(); }
             finally
             {
-                System.Net.ServicePointManager.DefaultConnectionLimit = 100;
+                System.Net.ServicePointManager.DefaultConnectionLimit = limit;
                 System.Net.WebRequest.DefaultWebProxy = saved;
             }
         }
