@@ -9,7 +9,7 @@ stub=$!
 trap 'kill $stub 2>/dev/null' EXIT
 export http_proxy=http://127.0.0.1:$port MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
-  xvfb-run -a -s "-screen 0 1024x768x24" mono 001_YouTube/src/bin/Debug/net48/YouTube.exe
+  xvfb-run -a -s "-screen 0 1024x768x24" mono YouTube/bin/Debug/net48/YouTube.exe
 else
-  mono 001_YouTube/src/bin/Debug/net48/YouTube.exe
+  mono YouTube/bin/Debug/net48/YouTube.exe
 fi
