@@ -25,20 +25,20 @@ namespace YouTubeブログ投稿
             this.txtRegistBody = new System.Windows.Forms.TextBox();
             this.lblvariable_ad_id = new System.Windows.Forms.Label();
             this.variable_ad_id = new System.Windows.Forms.TextBox();
-            this.lblvariante_mod_src = new System.Windows.Forms.Label();
-            this.variante_mod_src = new System.Windows.Forms.TextBox();
+            this.lblvariable_mod_src = new System.Windows.Forms.Label();
+            this.variable_mod_src = new System.Windows.Forms.TextBox();
             this.lblvariable_ad_narrow_area = new System.Windows.Forms.Label();
             this.variable_ad_narrow_area = new System.Windows.Forms.TextBox();
             this.lblvariable_encoding_area = new System.Windows.Forms.Label();
             this.variable_encoding_area = new System.Windows.Forms.TextBox();
-            this.lblvariable_indestiny_id = new System.Windows.Forms.Label();
-            this.variable_indestiny_id = new System.Windows.Forms.TextBox();
-            this.lblvariable_indestiny_pass = new System.Windows.Forms.Label();
-            this.variable_indestiny_pass = new System.Windows.Forms.TextBox();
-            this.lblvariable_indestiny_url = new System.Windows.Forms.Label();
-            this.variable_indestiny_url = new System.Windows.Forms.TextBox();
-            this.lblvariable_ad_captioned = new System.Windows.Forms.Label();
-            this.variable_ad_captioned = new System.Windows.Forms.TextBox();
+            this.lblvariable_rakuten_loginid = new System.Windows.Forms.Label();
+            this.variable_rakuten_loginid = new System.Windows.Forms.TextBox();
+            this.lblvariable_rakuten_password = new System.Windows.Forms.Label();
+            this.variable_rakuten_password = new System.Windows.Forms.TextBox();
+            this.lblvariable_rakuten_loginurl = new System.Windows.Forms.Label();
+            this.variable_rakuten_loginurl = new System.Windows.Forms.TextBox();
+            this.lblvariable_ad_urltext = new System.Windows.Forms.Label();
+            this.variable_ad_urltext = new System.Windows.Forms.TextBox();
             this.lblvariable_ad_linkurl = new System.Windows.Forms.Label();
             this.variable_ad_linkurl = new System.Windows.Forms.TextBox();
             this.lblListBox1 = new System.Windows.Forms.Label();
@@ -50,8 +50,8 @@ namespace YouTubeブログ投稿
             this.registButton = new System.Windows.Forms.Button();
             this.lbltxt_field_emailmark = new System.Windows.Forms.Label();
             this.txt_field_emailmark = new System.Windows.Forms.TextBox();
-            this.lbltxt_field_foyboymark = new System.Windows.Forms.Label();
-            this.txt_field_foyboymark = new System.Windows.Forms.TextBox();
+            this.lbltxt_field_idmark = new System.Windows.Forms.Label();
+            this.txt_field_idmark = new System.Windows.Forms.TextBox();
             this.lbltxt_field_amzn = new System.Windows.Forms.Label();
             this.txt_field_amzn = new System.Windows.Forms.TextBox();
             this.lbltxt_devel_id = new System.Windows.Forms.Label();
@@ -111,20 +111,20 @@ namespace YouTubeブログ投稿
             this.tabRegist.Controls.Add(this.txtRegistBody);
             this.tabRegist.Controls.Add(this.lblvariable_ad_id);
             this.tabRegist.Controls.Add(this.variable_ad_id);
-            this.tabRegist.Controls.Add(this.lblvariante_mod_src);
-            this.tabRegist.Controls.Add(this.variante_mod_src);
+            this.tabRegist.Controls.Add(this.lblvariable_mod_src);
+            this.tabRegist.Controls.Add(this.variable_mod_src);
             this.tabRegist.Controls.Add(this.lblvariable_ad_narrow_area);
             this.tabRegist.Controls.Add(this.variable_ad_narrow_area);
             this.tabRegist.Controls.Add(this.lblvariable_encoding_area);
             this.tabRegist.Controls.Add(this.variable_encoding_area);
-            this.tabRegist.Controls.Add(this.lblvariable_indestiny_id);
-            this.tabRegist.Controls.Add(this.variable_indestiny_id);
-            this.tabRegist.Controls.Add(this.lblvariable_indestiny_pass);
-            this.tabRegist.Controls.Add(this.variable_indestiny_pass);
-            this.tabRegist.Controls.Add(this.lblvariable_indestiny_url);
-            this.tabRegist.Controls.Add(this.variable_indestiny_url);
-            this.tabRegist.Controls.Add(this.lblvariable_ad_captioned);
-            this.tabRegist.Controls.Add(this.variable_ad_captioned);
+            this.tabRegist.Controls.Add(this.lblvariable_rakuten_loginid);
+            this.tabRegist.Controls.Add(this.variable_rakuten_loginid);
+            this.tabRegist.Controls.Add(this.lblvariable_rakuten_password);
+            this.tabRegist.Controls.Add(this.variable_rakuten_password);
+            this.tabRegist.Controls.Add(this.lblvariable_rakuten_loginurl);
+            this.tabRegist.Controls.Add(this.variable_rakuten_loginurl);
+            this.tabRegist.Controls.Add(this.lblvariable_ad_urltext);
+            this.tabRegist.Controls.Add(this.variable_ad_urltext);
             this.tabRegist.Controls.Add(this.lblvariable_ad_linkurl);
             this.tabRegist.Controls.Add(this.variable_ad_linkurl);
             this.tabRegist.Controls.Add(this.lblListBox1);
@@ -143,8 +143,8 @@ namespace YouTubeブログ投稿
             // 
             this.tabId.Controls.Add(this.lbltxt_field_emailmark);
             this.tabId.Controls.Add(this.txt_field_emailmark);
-            this.tabId.Controls.Add(this.lbltxt_field_foyboymark);
-            this.tabId.Controls.Add(this.txt_field_foyboymark);
+            this.tabId.Controls.Add(this.lbltxt_field_idmark);
+            this.tabId.Controls.Add(this.txt_field_idmark);
             this.tabId.Controls.Add(this.lbltxt_field_amzn);
             this.tabId.Controls.Add(this.txt_field_amzn);
             this.tabId.Controls.Add(this.lbltxt_devel_id);
@@ -231,20 +231,20 @@ namespace YouTubeブログ投稿
             this.variable_ad_id.Size = new System.Drawing.Size(250, 19);
             this.variable_ad_id.TabIndex = 4;
             // 
-            // lblvariante_mod_src
+            // lblvariable_mod_src
             // 
-            this.lblvariante_mod_src.Location = new System.Drawing.Point(10, 170);
-            this.lblvariante_mod_src.Name = "lblvariante_mod_src";
-            this.lblvariante_mod_src.Size = new System.Drawing.Size(110, 19);
-            this.lblvariante_mod_src.TabIndex = 5;
-            this.lblvariante_mod_src.Text = "変換元";
+            this.lblvariable_mod_src.Location = new System.Drawing.Point(10, 170);
+            this.lblvariable_mod_src.Name = "lblvariable_mod_src";
+            this.lblvariable_mod_src.Size = new System.Drawing.Size(110, 19);
+            this.lblvariable_mod_src.TabIndex = 5;
+            this.lblvariable_mod_src.Text = "変換元";
             // 
-            // variante_mod_src
+            // variable_mod_src
             // 
-            this.variante_mod_src.Location = new System.Drawing.Point(120, 167);
-            this.variante_mod_src.Name = "variante_mod_src";
-            this.variante_mod_src.Size = new System.Drawing.Size(250, 19);
-            this.variante_mod_src.TabIndex = 6;
+            this.variable_mod_src.Location = new System.Drawing.Point(120, 167);
+            this.variable_mod_src.Name = "variable_mod_src";
+            this.variable_mod_src.Size = new System.Drawing.Size(250, 19);
+            this.variable_mod_src.TabIndex = 6;
             // 
             // lblvariable_ad_narrow_area
             // 
@@ -276,65 +276,65 @@ namespace YouTubeブログ投稿
             this.variable_encoding_area.Size = new System.Drawing.Size(250, 19);
             this.variable_encoding_area.TabIndex = 10;
             // 
-            // lblvariable_indestiny_id
+            // lblvariable_rakuten_loginid
             // 
-            this.lblvariable_indestiny_id.Location = new System.Drawing.Point(10, 251);
-            this.lblvariable_indestiny_id.Name = "lblvariable_indestiny_id";
-            this.lblvariable_indestiny_id.Size = new System.Drawing.Size(110, 19);
-            this.lblvariable_indestiny_id.TabIndex = 11;
-            this.lblvariable_indestiny_id.Text = "楽天ログインID";
+            this.lblvariable_rakuten_loginid.Location = new System.Drawing.Point(10, 251);
+            this.lblvariable_rakuten_loginid.Name = "lblvariable_rakuten_loginid";
+            this.lblvariable_rakuten_loginid.Size = new System.Drawing.Size(110, 19);
+            this.lblvariable_rakuten_loginid.TabIndex = 11;
+            this.lblvariable_rakuten_loginid.Text = "楽天ログインID";
             // 
-            // variable_indestiny_id
+            // variable_rakuten_loginid
             // 
-            this.variable_indestiny_id.Location = new System.Drawing.Point(120, 248);
-            this.variable_indestiny_id.Name = "variable_indestiny_id";
-            this.variable_indestiny_id.Size = new System.Drawing.Size(250, 19);
-            this.variable_indestiny_id.TabIndex = 12;
+            this.variable_rakuten_loginid.Location = new System.Drawing.Point(120, 248);
+            this.variable_rakuten_loginid.Name = "variable_rakuten_loginid";
+            this.variable_rakuten_loginid.Size = new System.Drawing.Size(250, 19);
+            this.variable_rakuten_loginid.TabIndex = 12;
             // 
-            // lblvariable_indestiny_pass
+            // lblvariable_rakuten_password
             // 
-            this.lblvariable_indestiny_pass.Location = new System.Drawing.Point(10, 278);
-            this.lblvariable_indestiny_pass.Name = "lblvariable_indestiny_pass";
-            this.lblvariable_indestiny_pass.Size = new System.Drawing.Size(110, 19);
-            this.lblvariable_indestiny_pass.TabIndex = 13;
-            this.lblvariable_indestiny_pass.Text = "楽天パスワード";
+            this.lblvariable_rakuten_password.Location = new System.Drawing.Point(10, 278);
+            this.lblvariable_rakuten_password.Name = "lblvariable_rakuten_password";
+            this.lblvariable_rakuten_password.Size = new System.Drawing.Size(110, 19);
+            this.lblvariable_rakuten_password.TabIndex = 13;
+            this.lblvariable_rakuten_password.Text = "楽天パスワード";
             // 
-            // variable_indestiny_pass
+            // variable_rakuten_password
             // 
-            this.variable_indestiny_pass.Location = new System.Drawing.Point(120, 275);
-            this.variable_indestiny_pass.Name = "variable_indestiny_pass";
-            this.variable_indestiny_pass.Size = new System.Drawing.Size(250, 19);
-            this.variable_indestiny_pass.TabIndex = 14;
+            this.variable_rakuten_password.Location = new System.Drawing.Point(120, 275);
+            this.variable_rakuten_password.Name = "variable_rakuten_password";
+            this.variable_rakuten_password.Size = new System.Drawing.Size(250, 19);
+            this.variable_rakuten_password.TabIndex = 14;
             // 
-            // lblvariable_indestiny_url
+            // lblvariable_rakuten_loginurl
             // 
-            this.lblvariable_indestiny_url.Location = new System.Drawing.Point(10, 305);
-            this.lblvariable_indestiny_url.Name = "lblvariable_indestiny_url";
-            this.lblvariable_indestiny_url.Size = new System.Drawing.Size(110, 19);
-            this.lblvariable_indestiny_url.TabIndex = 15;
-            this.lblvariable_indestiny_url.Text = "楽天ログインURL";
+            this.lblvariable_rakuten_loginurl.Location = new System.Drawing.Point(10, 305);
+            this.lblvariable_rakuten_loginurl.Name = "lblvariable_rakuten_loginurl";
+            this.lblvariable_rakuten_loginurl.Size = new System.Drawing.Size(110, 19);
+            this.lblvariable_rakuten_loginurl.TabIndex = 15;
+            this.lblvariable_rakuten_loginurl.Text = "楽天ログインURL";
             // 
-            // variable_indestiny_url
+            // variable_rakuten_loginurl
             // 
-            this.variable_indestiny_url.Location = new System.Drawing.Point(120, 302);
-            this.variable_indestiny_url.Name = "variable_indestiny_url";
-            this.variable_indestiny_url.Size = new System.Drawing.Size(250, 19);
-            this.variable_indestiny_url.TabIndex = 16;
+            this.variable_rakuten_loginurl.Location = new System.Drawing.Point(120, 302);
+            this.variable_rakuten_loginurl.Name = "variable_rakuten_loginurl";
+            this.variable_rakuten_loginurl.Size = new System.Drawing.Size(250, 19);
+            this.variable_rakuten_loginurl.TabIndex = 16;
             // 
-            // lblvariable_ad_captioned
+            // lblvariable_ad_urltext
             // 
-            this.lblvariable_ad_captioned.Location = new System.Drawing.Point(10, 332);
-            this.lblvariable_ad_captioned.Name = "lblvariable_ad_captioned";
-            this.lblvariable_ad_captioned.Size = new System.Drawing.Size(110, 19);
-            this.lblvariable_ad_captioned.TabIndex = 17;
-            this.lblvariable_ad_captioned.Text = "外部URLタグ";
+            this.lblvariable_ad_urltext.Location = new System.Drawing.Point(10, 332);
+            this.lblvariable_ad_urltext.Name = "lblvariable_ad_urltext";
+            this.lblvariable_ad_urltext.Size = new System.Drawing.Size(110, 19);
+            this.lblvariable_ad_urltext.TabIndex = 17;
+            this.lblvariable_ad_urltext.Text = "外部URLタグ";
             // 
-            // variable_ad_captioned
+            // variable_ad_urltext
             // 
-            this.variable_ad_captioned.Location = new System.Drawing.Point(120, 329);
-            this.variable_ad_captioned.Name = "variable_ad_captioned";
-            this.variable_ad_captioned.Size = new System.Drawing.Size(250, 19);
-            this.variable_ad_captioned.TabIndex = 18;
+            this.variable_ad_urltext.Location = new System.Drawing.Point(120, 329);
+            this.variable_ad_urltext.Name = "variable_ad_urltext";
+            this.variable_ad_urltext.Size = new System.Drawing.Size(250, 19);
+            this.variable_ad_urltext.TabIndex = 18;
             // 
             // lblvariable_ad_linkurl
             // 
@@ -424,20 +424,20 @@ namespace YouTubeブログ投稿
             this.txt_field_emailmark.Size = new System.Drawing.Size(300, 19);
             this.txt_field_emailmark.TabIndex = 29;
             // 
-            // lbltxt_field_foyboymark
+            // lbltxt_field_idmark
             // 
-            this.lbltxt_field_foyboymark.Location = new System.Drawing.Point(10, 48);
-            this.lbltxt_field_foyboymark.Name = "lbltxt_field_foyboymark";
-            this.lbltxt_field_foyboymark.Size = new System.Drawing.Size(160, 19);
-            this.lbltxt_field_foyboymark.TabIndex = 30;
-            this.lbltxt_field_foyboymark.Text = "電脳卸 ID";
+            this.lbltxt_field_idmark.Location = new System.Drawing.Point(10, 48);
+            this.lbltxt_field_idmark.Name = "lbltxt_field_idmark";
+            this.lbltxt_field_idmark.Size = new System.Drawing.Size(160, 19);
+            this.lbltxt_field_idmark.TabIndex = 30;
+            this.lbltxt_field_idmark.Text = "電脳卸 ID";
             // 
-            // txt_field_foyboymark
+            // txt_field_idmark
             // 
-            this.txt_field_foyboymark.Location = new System.Drawing.Point(180, 45);
-            this.txt_field_foyboymark.Name = "txt_field_foyboymark";
-            this.txt_field_foyboymark.Size = new System.Drawing.Size(300, 19);
-            this.txt_field_foyboymark.TabIndex = 31;
+            this.txt_field_idmark.Location = new System.Drawing.Point(180, 45);
+            this.txt_field_idmark.Name = "txt_field_idmark";
+            this.txt_field_idmark.Size = new System.Drawing.Size(300, 19);
+            this.txt_field_idmark.TabIndex = 31;
             // 
             // lbltxt_field_amzn
             // 
@@ -531,7 +531,7 @@ namespace YouTubeブログ投稿
             this.txt_ad_serch.Name = "txt_ad_serch";
             this.txt_ad_serch.Size = new System.Drawing.Size(250, 19);
             this.txt_ad_serch.TabIndex = 43;
-            this.txt_ad_serch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_yt_url_KeyDown);
+            this.txt_ad_serch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_ad_serch_KeyDown);
             // 
             // lbl_ad_url
             // 
@@ -633,7 +633,7 @@ namespace YouTubeブログ投稿
             this.btnBlogView.TabIndex = 55;
             this.btnBlogView.Text = "表示";
             this.btnBlogView.UseVisualStyleBackColor = true;
-            this.btnBlogView.Click += new System.EventHandler(this.tabIndexChange_Click);
+            this.btnBlogView.Click += new System.EventHandler(this.btnBlogView_Click);
             // 
             // blogView
             // 
@@ -714,20 +714,20 @@ namespace YouTubeブログ投稿
         internal System.Windows.Forms.TextBox txtRegistBody;
         private System.Windows.Forms.Label lblvariable_ad_id;
         internal System.Windows.Forms.TextBox variable_ad_id;
-        private System.Windows.Forms.Label lblvariante_mod_src;
-        internal System.Windows.Forms.TextBox variante_mod_src;
+        private System.Windows.Forms.Label lblvariable_mod_src;
+        internal System.Windows.Forms.TextBox variable_mod_src;
         private System.Windows.Forms.Label lblvariable_ad_narrow_area;
         internal System.Windows.Forms.TextBox variable_ad_narrow_area;
         private System.Windows.Forms.Label lblvariable_encoding_area;
         internal System.Windows.Forms.TextBox variable_encoding_area;
-        private System.Windows.Forms.Label lblvariable_indestiny_id;
-        internal System.Windows.Forms.TextBox variable_indestiny_id;
-        private System.Windows.Forms.Label lblvariable_indestiny_pass;
-        internal System.Windows.Forms.TextBox variable_indestiny_pass;
-        private System.Windows.Forms.Label lblvariable_indestiny_url;
-        internal System.Windows.Forms.TextBox variable_indestiny_url;
-        private System.Windows.Forms.Label lblvariable_ad_captioned;
-        internal System.Windows.Forms.TextBox variable_ad_captioned;
+        private System.Windows.Forms.Label lblvariable_rakuten_loginid;
+        internal System.Windows.Forms.TextBox variable_rakuten_loginid;
+        private System.Windows.Forms.Label lblvariable_rakuten_password;
+        internal System.Windows.Forms.TextBox variable_rakuten_password;
+        private System.Windows.Forms.Label lblvariable_rakuten_loginurl;
+        internal System.Windows.Forms.TextBox variable_rakuten_loginurl;
+        private System.Windows.Forms.Label lblvariable_ad_urltext;
+        internal System.Windows.Forms.TextBox variable_ad_urltext;
         private System.Windows.Forms.Label lblvariable_ad_linkurl;
         internal System.Windows.Forms.TextBox variable_ad_linkurl;
         private System.Windows.Forms.Label lblListBox1;
@@ -739,8 +739,8 @@ namespace YouTubeブログ投稿
         internal System.Windows.Forms.Button registButton;
         private System.Windows.Forms.Label lbltxt_field_emailmark;
         internal System.Windows.Forms.TextBox txt_field_emailmark;
-        private System.Windows.Forms.Label lbltxt_field_foyboymark;
-        internal System.Windows.Forms.TextBox txt_field_foyboymark;
+        private System.Windows.Forms.Label lbltxt_field_idmark;
+        internal System.Windows.Forms.TextBox txt_field_idmark;
         private System.Windows.Forms.Label lbltxt_field_amzn;
         internal System.Windows.Forms.TextBox txt_field_amzn;
         private System.Windows.Forms.Label lbltxt_devel_id;

@@ -93,7 +93,7 @@ namespace YouTubeブログ投稿
             // as typed. AWSAccessKeyId and AMZNScret are not taken from the form, so they keep the
             // values read at load.
             oConf.Denno_email = txt_field_emailmark.Text;
-            oConf.Denno_id = txt_field_foyboymark.Text;
+            oConf.Denno_id = txt_field_idmark.Text;
             oConf.AMZNAssociateTag = txt_field_amzn.Text;
             oConf.Rakuten_AfriId = txt_afri_id.Text.Trim();
             oConf.Rakuten_DeveloperId = txt_devel_id.Text.Trim();
@@ -169,7 +169,7 @@ namespace YouTubeブログ投稿
         {
         }
 
-        private void txt_yt_url_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void txt_ad_serch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
@@ -300,7 +300,7 @@ namespace YouTubeブログ投稿
             ((StartFormFuncs)_oFormFuncs).DoRegist();
         }
 
-        private void tabIndexChange_Click(object sender, EventArgs e)
+        private void btnBlogView_Click(object sender, EventArgs e)
         {
             Blog oBlog = new Blog();
 

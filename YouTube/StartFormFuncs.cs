@@ -139,7 +139,7 @@ namespace YouTubeブログ投稿
 
             // フォーム設定格納
             _variableSetList.Set("RAKUTENID", ((StartForm)_oForm).variable_ad_id.Text, "");
-            _variableSetList.Set("MODSRC", ((StartForm)_oForm).variante_mod_src.Text, "");
+            _variableSetList.Set("MODSRC", ((StartForm)_oForm).variable_mod_src.Text, "");
             _variableSetList.Set("NARROWING", ((StartForm)_oForm).variable_ad_narrow_area.Text, "");
             _variableSetList.Set("ENCODING", ((StartForm)_oForm).variable_encoding_area.Text, "");
             // ▼アドレス１
@@ -149,11 +149,11 @@ namespace YouTubeブログ投稿
             // ▼アドレス３
             _variableSetList.Set("DATA3", Convert.ToString(((StartForm)_oForm).listBox3.SelectedItem), "");
             // ▼RAKUTEN.LOGINID
-            _variableSetList.Set("RAKUTEN.LOGINID", ((StartForm)_oForm).variable_indestiny_id.Text, "");
+            _variableSetList.Set("RAKUTEN.LOGINID", ((StartForm)_oForm).variable_rakuten_loginid.Text, "");
             // ▼RAKUTEN.PASSWORD
-            _variableSetList.Set("RAKUTEN.PASSWORD", ((StartForm)_oForm).variable_indestiny_pass.Text, "");
+            _variableSetList.Set("RAKUTEN.PASSWORD", ((StartForm)_oForm).variable_rakuten_password.Text, "");
             // ▼RAKUTEN.LOGINURL
-            _variableSetList.Set("RAKUTEN.LOGINURL", ((StartForm)_oForm).variable_indestiny_url.Text, "");
+            _variableSetList.Set("RAKUTEN.LOGINURL", ((StartForm)_oForm).variable_rakuten_loginurl.Text, "");
             // ▼ブログＩＤ取得 2009/02/06
             _variableSetList.Set("BLOGID", ((StartForm)_oForm).cmbBlog.Text, "");
 
@@ -163,7 +163,7 @@ namespace YouTubeブログ投稿
             _variableSetList.Set("BLOGNAME", selectBlog == null ? "" : selectBlog.blogName, "");
 
             // ▼外部URLタグ
-            _variableSetList.Set("URLTEXT", ((StartForm)_oForm).variable_ad_captioned.Text, "");
+            _variableSetList.Set("URLTEXT", ((StartForm)_oForm).variable_ad_urltext.Text, "");
             // ▼外部URLリンク
             _variableSetList.Set("LINKURL", ((StartForm)_oForm).variable_ad_linkurl.Text, "");
 

@@ -188,7 +188,7 @@ namespace YouTubeブログ投稿.Tests
                     {
                         Ui.Find<TextBox>(f, "txt_ad_serch").Text = "猫";
                         for (int i = 0; i < 3; i++)
-                            typeof(StartForm).GetMethod("txt_yt_url_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            typeof(StartForm).GetMethod("txt_ad_serch_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                                 .Invoke(f, new object[] { f, new KeyEventArgs(Keys.Enter) });
                     });
                 });
@@ -226,7 +226,7 @@ namespace YouTubeブログ投稿.Tests
                     tabs.SelectedIndex = 2;
                     TextBox search = Ui.Find<TextBox>(f, "txt_ad_serch");
                     search.Text = "猫";
-                    typeof(StartForm).GetMethod("txt_yt_url_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    typeof(StartForm).GetMethod("txt_ad_serch_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(f, new object[] { search, new KeyEventArgs(Keys.Enter) });
                     C1FlexGrid grid = Ui.Find<C1FlexGrid>(f, "mgrid_ad_result");
                     int row = grid.Rows.Count - 2;
