@@ -226,13 +226,13 @@ namespace YouTubeブログ投稿
         /// Looks up by id, not by list position. An id not found, including before getList has
         /// filled the list, gives a fresh BSsite whose fields are null except tmplate.
         /// </summary>
-        public BSsite get(int index)
+        public BSsite get(int id)
         {
             BSsite s1 = new BSsite();
             if (BSsites == null) return s1;
             foreach (BSsite s in BSsites)
             {
-                if (s.id == index) { return s; }
+                if (s.id == id) { return s; }
             }
             return s1;
         }

@@ -47,29 +47,29 @@ namespace YouTubeブログ投稿
              xmldoc = XElement.Load(xmlFile);
              BTsites = new List<BTsite>();
 
-        IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
-                     select lecture;
+        IEnumerable<XElement> site_list = from site in xmldoc.Elements("BTsite")
+                     select site;
 
-        foreach (var item in lecture_list)
+        foreach (var item in site_list)
                     {
-                        BTsite BTsites_itemstat = new BTsite();
+                        BTsite btsite = new BTsite();
                         // All thirteen elements must exist, or .Value throws. id, bsite_id and
                         // status must be integers, or int.Parse throws.
-                        BTsites_itemstat.id = int.Parse(item.Element("id").Value);
-                        BTsites_itemstat.bsite_id = int.Parse(item.Element("bsite_id").Value);
-                        BTsites_itemstat.title = item.Element("title").Value;
-                        BTsites_itemstat.url = item.Element("url").Value;
-                        BTsites_itemstat.senddate = item.Element("senddate").Value;
-                        BTsites_itemstat.blog_id = item.Element("blog_id").Value;
-                        BTsites_itemstat.endpoint = item.Element("endpoint").Value;
-                        BTsites_itemstat.api_type = item.Element("api_type").Value;
-                        BTsites_itemstat.memo = item.Element("memo").Value;
-                        BTsites_itemstat.user = item.Element("user").Value;
-                        BTsites_itemstat.pass = item.Element("pass").Value;
-                        BTsites_itemstat.pingdate = item.Element("pingdate").Value;
-                        BTsites_itemstat.status = int.Parse(item.Element("status").Value);
+                        btsite.id = int.Parse(item.Element("id").Value);
+                        btsite.bsite_id = int.Parse(item.Element("bsite_id").Value);
+                        btsite.title = item.Element("title").Value;
+                        btsite.url = item.Element("url").Value;
+                        btsite.senddate = item.Element("senddate").Value;
+                        btsite.blog_id = item.Element("blog_id").Value;
+                        btsite.endpoint = item.Element("endpoint").Value;
+                        btsite.api_type = item.Element("api_type").Value;
+                        btsite.memo = item.Element("memo").Value;
+                        btsite.user = item.Element("user").Value;
+                        btsite.pass = item.Element("pass").Value;
+                        btsite.pingdate = item.Element("pingdate").Value;
+                        btsite.status = int.Parse(item.Element("status").Value);
 
-                        BTsites.Add(BTsites_itemstat);
+                        BTsites.Add(btsite);
                     }
 
 
@@ -86,31 +86,31 @@ namespace YouTubeブログ投稿
             xmldoc = XElement.Load(xmlFile);
             BTsites = new List<BTsite>();
 
-            IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
-                                                 select lecture;
+            IEnumerable<XElement> site_list = from site in xmldoc.Elements("BTsite")
+                                                 select site;
 
-            foreach (var item in lecture_list)
+            foreach (var item in site_list)
             {
                 // Only the exact text "1" counts as enabled. Add writes 1, and StatusUp flips
                 // between 1 and 0.
                 if( item.Element("status").Value == "1" )
                 {
-                    BTsite BTsites_itemstat = new BTsite();
-                    BTsites_itemstat.id = int.Parse(item.Element("id").Value);
-                    BTsites_itemstat.bsite_id = int.Parse(item.Element("bsite_id").Value);
-                    BTsites_itemstat.title = item.Element("title").Value;
-                    BTsites_itemstat.url = item.Element("url").Value;
-                    BTsites_itemstat.senddate = item.Element("senddate").Value;
-                    BTsites_itemstat.blog_id = item.Element("blog_id").Value;
-                    BTsites_itemstat.endpoint = item.Element("endpoint").Value;
-                    BTsites_itemstat.api_type = item.Element("api_type").Value;
-                    BTsites_itemstat.memo = item.Element("memo").Value;
-                    BTsites_itemstat.user = item.Element("user").Value;
-                    BTsites_itemstat.pass = item.Element("pass").Value;
-                    BTsites_itemstat.pingdate = item.Element("pingdate").Value;
-                    BTsites_itemstat.status = int.Parse(item.Element("status").Value);
+                    BTsite btsite = new BTsite();
+                    btsite.id = int.Parse(item.Element("id").Value);
+                    btsite.bsite_id = int.Parse(item.Element("bsite_id").Value);
+                    btsite.title = item.Element("title").Value;
+                    btsite.url = item.Element("url").Value;
+                    btsite.senddate = item.Element("senddate").Value;
+                    btsite.blog_id = item.Element("blog_id").Value;
+                    btsite.endpoint = item.Element("endpoint").Value;
+                    btsite.api_type = item.Element("api_type").Value;
+                    btsite.memo = item.Element("memo").Value;
+                    btsite.user = item.Element("user").Value;
+                    btsite.pass = item.Element("pass").Value;
+                    btsite.pingdate = item.Element("pingdate").Value;
+                    btsite.status = int.Parse(item.Element("status").Value);
 
-                    BTsites.Add(BTsites_itemstat);
+                    BTsites.Add(btsite);
                 }
             }
 
@@ -119,7 +119,7 @@ namespace YouTubeブログ投稿
         }
 
 
-        public BTsite get(int index)
+        public BTsite get(int id)
         {
             if (!File.Exists(xmlFile))
                 return null;
@@ -130,30 +130,30 @@ namespace YouTubeブログ投稿
 
             // The (int) cast throws if any entry lacks an id element. The same holds for every id
             // query below.
-            IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
-                                                 where (int)lecture.Element("id") == index
-                                                 select lecture;
+            IEnumerable<XElement> site_list = from site in xmldoc.Elements("BTsite")
+                                                 where (int)site.Element("id") == id
+                                                 select site;
 
-            BTsite BTsites = new BTsite();
+            BTsite btsite = new BTsite();
 
-            foreach (var item in lecture_list)
+            foreach (var item in site_list)
             {
-                BTsites.id = int.Parse(item.Element("id").Value);
-                BTsites.bsite_id = int.Parse(item.Element("bsite_id").Value);
-                BTsites.title = item.Element("title").Value;
-                BTsites.url = item.Element("url").Value;
-                BTsites.senddate = item.Element("senddate").Value;
-                BTsites.blog_id = item.Element("blog_id").Value;
-                BTsites.endpoint = item.Element("endpoint").Value;
-                BTsites.api_type = item.Element("api_type").Value;
-                BTsites.memo = item.Element("memo").Value;
-                BTsites.user = item.Element("user").Value;
-                BTsites.pass = item.Element("pass").Value;
-                BTsites.pingdate = item.Element("pingdate").Value;
-                BTsites.status = int.Parse(item.Element("status").Value);
+                btsite.id = int.Parse(item.Element("id").Value);
+                btsite.bsite_id = int.Parse(item.Element("bsite_id").Value);
+                btsite.title = item.Element("title").Value;
+                btsite.url = item.Element("url").Value;
+                btsite.senddate = item.Element("senddate").Value;
+                btsite.blog_id = item.Element("blog_id").Value;
+                btsite.endpoint = item.Element("endpoint").Value;
+                btsite.api_type = item.Element("api_type").Value;
+                btsite.memo = item.Element("memo").Value;
+                btsite.user = item.Element("user").Value;
+                btsite.pass = item.Element("pass").Value;
+                btsite.pingdate = item.Element("pingdate").Value;
+                btsite.status = int.Parse(item.Element("status").Value);
             }
 
-            return BTsites;
+            return btsite;
         }
 
         public void Update(BTsite inData)
@@ -162,11 +162,11 @@ namespace YouTubeブログ投稿
             // memo changes go through MemoUp.
             xmldoc = XElement.Load(xmlFile);
 
-            IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
-                                                 where (int)lecture.Element("id") == inData.id
-                                                 select lecture;
+            IEnumerable<XElement> site_list = from site in xmldoc.Elements("BTsite")
+                                                 where (int)site.Element("id") == inData.id
+                                                 select site;
 
-            foreach (var item in lecture_list)
+            foreach (var item in site_list)
             {
                 item.Element("id").Value = inData.id.ToString();
                 item.Element("bsite_id").Value = inData.bsite_id.ToString();
@@ -184,16 +184,16 @@ namespace YouTubeブログ投稿
             xmldoc.Save(xmlFile);
         }
 
-        public void MemoUp(int index, string memo)
+        public void MemoUp(int id, string memo)
         {
             // Only memo changes, for the matching id. With no match, the file is saved unchanged.
             xmldoc = XElement.Load(xmlFile);
 
-            IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
-                                                 where (int)lecture.Element("id") == index
-                                                 select lecture;
+            IEnumerable<XElement> site_list = from site in xmldoc.Elements("BTsite")
+                                                 where (int)site.Element("id") == id
+                                                 select site;
 
-            foreach (var item in lecture_list)
+            foreach (var item in site_list)
             {
                 item.Element("memo").Value = memo;
             }
@@ -201,16 +201,16 @@ namespace YouTubeブログ投稿
             xmldoc.Save(xmlFile);
         }
 
-        public void StatusUp(int index)
+        public void StatusUp(int id)
         {
             //対象となる状態を取得
             xmldoc = XElement.Load(xmlFile);
 
-            IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
-                                                 where (int)lecture.Element("id") == index
-                                                 select lecture;
+            IEnumerable<XElement> site_list = from site in xmldoc.Elements("BTsite")
+                                                 where (int)site.Element("id") == id
+                                                 select site;
 
-            foreach (var item in lecture_list)
+            foreach (var item in site_list)
             {
                 // Any value other than "1", even an empty one, becomes "1".
                 if(item.Element("status").Value == "1")
@@ -229,16 +229,16 @@ namespace YouTubeブログ投稿
 
 
         //更新日を編集
-        public void UpdateSenddate(int index)
+        public void UpdateSenddate(int id)
         {
             //対象となるセンドデートをアップデート
             xmldoc = XElement.Load(xmlFile);
 
-            IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
-                                                 where (int)lecture.Element("id") == index
-                                                 select lecture;
+            IEnumerable<XElement> site_list = from site in xmldoc.Elements("BTsite")
+                                                 where (int)site.Element("id") == id
+                                                 select site;
 
-            foreach (var item in lecture_list)
+            foreach (var item in site_list)
             {
                 // Stored in the current culture's date format, so the text depends on the
                 // machine's settings.
@@ -251,7 +251,7 @@ namespace YouTubeブログ投稿
 
 
         //最終PING実行日を編集
-        public void UpdatePingdate(int index)
+        public void UpdatePingdate(int id)
         {
             //対象となるPING実行日をアップデート
             try
@@ -260,11 +260,11 @@ namespace YouTubeブログ投稿
                 // on.
                 xmldoc = XElement.Load(xmlFile);
 
-                IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
-                                                     where (int)lecture.Element("id") == index
-                                                     select lecture;
+                IEnumerable<XElement> site_list = from site in xmldoc.Elements("BTsite")
+                                                     where (int)site.Element("id") == id
+                                                     select site;
 
-                foreach (var item in lecture_list)
+                foreach (var item in site_list)
                 {
                     item.Element("pingdate").Value = DateTime.Now.ToString();
 
@@ -281,16 +281,16 @@ namespace YouTubeブログ投稿
 
 
         // 削除
-        public void Delete(int index)
+        public void Delete(int id)
         {
             //対象となるデータを取得
             xmldoc = XElement.Load(xmlFile);
 
-            IEnumerable<XElement> lecture_list = from lecture in xmldoc.Elements("BTsite")
-                                                 where (int)lecture.Element("id") == index
-                                                 select lecture;
+            IEnumerable<XElement> site_list = from site in xmldoc.Elements("BTsite")
+                                                 where (int)site.Element("id") == id
+                                                 select site;
 
-            foreach (var item in lecture_list.ToList())
+            foreach (var item in site_list.ToList())
             {
                item.Remove();
             }

@@ -29,16 +29,16 @@ namespace YouTubeブログ投稿
         /// <summary>
         /// 1行取得
         /// </summary>
-        /// <param name="index"></param>
+        /// <param name="id"></param>
         /// <returns></returns>
-        public PingConf get(int index)
+        public PingConf get(int id)
         {
             // A missing file gives null. An ID with no match still gives a PingConf, with PngId 0
             // and PngUrl null.
             if (!File.Exists(xmlFile)) { return null; }
             xmldoc = XElement.Load(xmlFile);
             var xml = from x in xmldoc.Elements("PingConf")
-                      where (int)x.Element("PngId") == index
+                      where (int)x.Element("PngId") == id
                       select x;
             var PC = new PingConf();
             // If several entries share the ID, the last one's values win.
@@ -102,14 +102,14 @@ namespace YouTubeブログ投稿
         /// <summary>
         /// 1件データ削除
         /// </summary>
-        /// <param name="index"></param>
-        public void Delete(int index)
+        /// <param name="id"></param>
+        public void Delete(int id)
         {
             // The file must exist, because Load throws here otherwise.
             xmldoc = XElement.Load(xmlFile);
 
             var xml = from c in xmldoc.Elements("PingConf")
-                      where (int)c.Element("PngId") == index
+                      where (int)c.Element("PngId") == id
                       select c;
             foreach (var x in xml.ToList())
             {
