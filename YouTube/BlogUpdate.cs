@@ -93,12 +93,10 @@ namespace YouTubeブログ投稿
 
 
                 System.Net.HttpWebResponse webRes = null;
-                XmlDocument xdoc = new XmlDocument();
 
                 // Lets the form repaint before the call blocks waiting for the response.
                 Application.DoEvents();
                 webRes = (System.Net.HttpWebResponse)webReq.GetResponse();
-                System.Text.Encoding enc = System.Text.Encoding.GetEncoding("UTF-8");
 
                 System.IO.Stream resStream = webRes.GetResponseStream();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resStream);
@@ -184,11 +182,9 @@ namespace YouTubeブログ投稿
 
 
                     System.Net.HttpWebResponse webRes = null;
-                    XmlDocument xdoc = new XmlDocument();
 
                     Application.DoEvents();
                     webRes = (System.Net.HttpWebResponse)webReq.GetResponse();
-                    System.Text.Encoding enc = System.Text.Encoding.GetEncoding("UTF-8");
 
                     System.IO.Stream resStream = webRes.GetResponseStream();
                     StreamReader sr = new StreamReader(resStream);
@@ -393,11 +389,9 @@ namespace YouTubeブログ投稿
 
 
                     System.Net.HttpWebResponse webRes = null;
-                    XmlDocument xdoc = new XmlDocument();
 
                     Application.DoEvents();
                     webRes = (System.Net.HttpWebResponse)webReq.GetResponse();
-                    System.Text.Encoding enc = System.Text.Encoding.GetEncoding("UTF-8");
 
                     System.IO.Stream resStream = webRes.GetResponseStream();
                     StreamReader sr = new StreamReader(resStream);
@@ -495,11 +489,9 @@ namespace YouTubeブログ投稿
 
 
                 System.Net.HttpWebResponse webRes = null;
-                XmlDocument xdoc = new XmlDocument();
 
                 Application.DoEvents();
                 webRes = (System.Net.HttpWebResponse)webReq.GetResponse();
-                System.Text.Encoding enc = System.Text.Encoding.GetEncoding("UTF-8");
 
                 System.IO.Stream resStream = webRes.GetResponseStream();
                 StreamReader sr = new StreamReader(resStream);

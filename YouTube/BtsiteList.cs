@@ -397,7 +397,7 @@ namespace YouTubeブログ投稿
             try
             {
                 //現在の最大IDを取得
-                return System.Linq.Enumerable.Max(Enumerable.Select(XElement.Load(xmlFile).Elements(), x => (int)x.Element("id"))) + 1;
+                return XElement.Load(xmlFile).Elements().Select(x => (int)x.Element("id")).Max() + 1;
 
             }
             catch (Exception)

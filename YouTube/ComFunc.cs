@@ -88,17 +88,17 @@ namespace YouTubeブログ投稿
 			cIni clsIni = new cIni(baseUserDir() + @"\color.ini");
 
 			// Each colour group gets the same value in all three of its fields.
-			cConst.BACKCOLOR_FORM1 = (byte)240;
-			cConst.BACKCOLOR_FORM2 = (byte)240;
-			cConst.BACKCOLOR_FORM3 = (byte)240;
+			cConst.BACKCOLOR_FORM1 = 240;
+			cConst.BACKCOLOR_FORM2 = 240;
+			cConst.BACKCOLOR_FORM3 = 240;
 
-			cConst.BACKCOLOR_BTN1 = (byte)208;
-			cConst.BACKCOLOR_BTN2 = (byte)208;
-			cConst.BACKCOLOR_BTN3 = (byte)208;
+			cConst.BACKCOLOR_BTN1 = 208;
+			cConst.BACKCOLOR_BTN2 = 208;
+			cConst.BACKCOLOR_BTN3 = 208;
 
-			cConst.BACKCOLOR_LBL1 = (byte)224;
-			cConst.BACKCOLOR_LBL2 = (byte)224;
-			cConst.BACKCOLOR_LBL3 = (byte)224;
+			cConst.BACKCOLOR_LBL1 = 224;
+			cConst.BACKCOLOR_LBL2 = 224;
+			cConst.BACKCOLOR_LBL3 = 224;
 
 		}
 

@@ -121,7 +121,7 @@ namespace YouTubeブログ投稿
                 if (fields[col].StartsWith("IM!"))
                 {
                     string[] imageParts = fields[col].Split(new char[] { '!' });
-                    if (!(imageParts.Length < 2))
+                    if (imageParts.Length >= 2)
                     {
                         if (imageParts[1] != "")
                         {
@@ -142,7 +142,7 @@ namespace YouTubeブログ投稿
                             }
                         }
                     }
-                    if (!(imageParts.Length < 3))
+                    if (imageParts.Length >= 3)
                     {
                         if (imageParts[2] != "")
                         {
@@ -190,7 +190,7 @@ namespace YouTubeブログ投稿
             // Only non-fixed rows are scanned, top down, and the first match becomes the current
             // row. Each cell value is cast to string.
             int row = moGrid.Rows.Fixed;
-            for (; !(row > moGrid.Rows.Count - 1); row++)
+            for (; row < moGrid.Rows.Count; row++)
             {
                 string value = (string)moGrid.GetData(row, aiCol);
                 if (asKey.Length == 0)
@@ -226,7 +226,7 @@ namespace YouTubeブログ投稿
             // counts as unchecked.
             ArrayList list = new ArrayList();
             int row = moGrid.Rows.Fixed;
-            for (; !(row > moGrid.Rows.Count - 1); row++)
+            for (; row < moGrid.Rows.Count; row++)
             {
                 Console.WriteLine(moGrid.GetData(row, aiColChkBox));
                 bool isChecked = Equals(moGrid.GetData(row, aiColChkBox), true);

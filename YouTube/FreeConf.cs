@@ -137,7 +137,7 @@ namespace YouTubeブログ投稿
             catch (Exception e)
             {
                 if (fs != null) fs.Close();
-                ComFunc.ShowError("エラー発生memo.write：" + e.Message.ToString());
+                ComFunc.ShowError("エラー発生memo.write：" + e.Message);
             }
 
         }

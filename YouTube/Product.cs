@@ -652,7 +652,7 @@ namespace YouTubeブログ投稿
 
             // developerId and affiliateId are inserted unencoded. Results are requested sorted by
             // affiliate rate, descending.
-            base_url = base_url_Rakuten + developerId + "&affiliateId=" + affiliateId + "" +
+            base_url = base_url_Rakuten + developerId + "&affiliateId=" + affiliateId +
                 "&operation=ItemSearch&version=2008-09-01&sort=%2daffiliateRate&field=0&availability=1&imageFlag=1&keyword=" +
                 HttpUtility.UrlEncode(keywd);
 

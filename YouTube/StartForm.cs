@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using YouTubeブログ投稿;
 
 namespace YouTubeブログ投稿
 {
@@ -31,19 +30,16 @@ namespace YouTubeブログ投稿
             InitializeComponent();
             if (AnotherProcess == true)
             {
-                if (AnotherProcess == true)
+                // The close is deferred to the Load event. The constructor only attaches this
+                // handler and returns.
+                this.Load += delegate
                 {
-                    // The close is deferred to the Load event. The constructor only attaches this
-                    // handler and returns.
-                    this.Load += delegate
-                    {
-                        // 既に開いているウィンドウをアクティブにする
-                        _oFormFuncs.ActiveWindow();
-                        // 画面を閉じる
-                        this.Close();
-                    };
-                    return;
-                }
+                    // 既に開いているウィンドウをアクティブにする
+                    _oFormFuncs.ActiveWindow();
+                    // 画面を閉じる
+                    this.Close();
+                };
+                return;
             }
         }
 
@@ -188,7 +184,7 @@ namespace YouTubeブログ投稿
                     // Only the search text is percent-escaped. results=4 caps the hits and
                     // image_size=130 selects the image size.
                     string YahooUrl = "http://shopping.yahooapis.jp/ShoppingWebService/V1/normProductSearch?" +
-                         "appid=" + appId + "" + "&" +                // yahooidの追加
+                         "appid=" + appId + "&" +                // yahooidの追加
                         "query=" + Uri.EscapeDataString(txt_ad_serch.Text) + "&" +
                         "mode=immediate&image_size=130&results=4";
                     System.Net.WebRequest webreq = System.Net.WebRequest.Create(YahooUrl);

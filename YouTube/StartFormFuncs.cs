@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Xml;
-using YouTubeブログ投稿;
 using System.Collections.Generic;
 
 namespace YouTubeブログ投稿

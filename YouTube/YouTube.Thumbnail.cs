@@ -20,22 +20,19 @@ namespace YouTubeブログ投稿
             System.Net.HttpWebResponse webres = (System.Net.HttpWebResponse)webreq.GetResponse();
             System.IO.Stream stream = webres.GetResponseStream();
             System.IO.StreamReader sr = new System.IO.StreamReader(stream);
-            string html = sr.ReadToEnd().ToString();                 // htmlを取る
+            string html = sr.ReadToEnd();                 // htmlを取る
             sr.Close();
             webres.Close();
             string emit1 = "img\" src=\"";
             string emit2 = "/0.jpg";
-            // The loop moves count1 past the marker, 10 characters. If the marker is missing,
+            // count1 moves past the marker, 10 characters. If the marker is missing,
             // LastIndexOf returns -1 and count1 becomes 9.
             int count1 = html.LastIndexOf(emit1, html.Length);
-            for (int i = 0; i < emit1.Length; i++)
-            {
-                count1++;
-            }
+            count1 += emit1.Length;
             // The end is found by searching for "/0.jpg" from count1 onward, so both markers must
             // occur in the page.
-            int count2 = (html.IndexOf(emit2, count1, (html.Length - count1))) + 7;
-            thumbnailURL = html.Substring(count1, (count2 - count1));
+            int count2 = html.IndexOf(emit2, count1, html.Length - count1) + 7;
+            thumbnailURL = html.Substring(count1, count2 - count1);
         }
     }
 }

@@ -76,7 +76,6 @@ namespace YouTubeブログ投稿
                 for (Match m = r.Match(strResult); m.Success; m = m.NextMatch())
                 {
                     MPATTERN = @"<title.*>(?<Title>.*?)</title>"+
-                               "" +
                                ".*<media:group>(?<Media>.*?)</media:group>";
                     r = new Regex(MPATTERN, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     for (Match m2 = r.Match(m.Groups["entrys"].Value); m2.Success; m2 = m2.NextMatch())
@@ -85,7 +84,6 @@ namespace YouTubeブログ投稿
                         You.Title = m2.Groups["Title"].Value;
                         System.Console.WriteLine(You.Title);
                         MPATTERN = @"<media:content url='(?<Url>.*?)' *.yt:format='5'/>"+
-                                   "" +
                                    ".*<media:description type='plain'>(?<Description>.*?)</media:description>";
                         r = new Regex(MPATTERN, RegexOptions.IgnoreCase | RegexOptions.Singleline);
                         Match m3 = r.Match(m2.Groups["Media"].Value);

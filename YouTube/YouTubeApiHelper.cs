@@ -13,10 +13,9 @@ namespace YouTubeブログ投稿
         /// <returns></returns>
         public static string getIdFromURL(string url)
         {
-            string urlString = url;
             // Returns the text between the first '=' and the next '&'. For example,
             // "watch?v=abc&t=5" gives "abc". A URL with no '=' throws IndexOutOfRangeException.
-            string[] split1 = urlString.Split(new char[] { '=' });
+            string[] split1 = url.Split(new char[] { '=' });
             string[] split2 = split1[1].Split(new char[] { '&' });
             return split2[0];
         }

@@ -94,7 +94,7 @@ namespace YouTubeブログ投稿
             }
             catch (Exception e)
             {
-                ComFunc.ShowError("エラー発生memo.write：" + e.Message.ToString());
+                ComFunc.ShowError("エラー発生memo.write：" + e.Message);
             }
         }
     }

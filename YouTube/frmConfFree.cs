@@ -642,7 +642,7 @@ namespace YouTubeブログ投稿
         private void btnReg_Click(object sender, EventArgs e)
         {
 
-            FreeConf d = new FreeConf(); ;
+            FreeConf d = new FreeConf();
             d.Free1 = txtMsg1.Text;
             d.Free2 = txtMsg2.Text;
             d.Free3 = txtMsg3.Text;
@@ -795,8 +795,7 @@ namespace YouTubeブログ投稿
             aDialogResult = colorDialog1.ShowDialog();
             if (aDialogResult == DialogResult.OK)
             {
-                Color aColor = new Color();
-                aColor = colorDialog1.Color;
+                Color aColor = colorDialog1.Color;
                 // Convert.ToString with base 16 gives lowercase hex with no padding, so each
                 // channel is padded to two digits. For R=10, G=255, B=0 the parts a, ff and 0
                 // become #0aff00.

@@ -85,7 +85,7 @@ namespace YouTubeブログ投稿
                     break;
                 mbErr = false;
                 // Each selList entry must be a blog id that Convert.ToInt32 accepts.
-                this.mrPngsend((int)(Convert.ToInt32(frmBsiteList.selList[I])));
+                this.mrPngsend(Convert.ToInt32(frmBsiteList.selList[I]));
             }
             btnPing.Enabled = true;
             btnClose.Enabled = true;
@@ -192,11 +192,11 @@ namespace YouTubeブログ投稿
                 {
                     //topsy/rpc.pingomatic.com/ping
                     strSoap = @"<?xml version=""1.0"" encoding=""UTF-8"" ?>";
-                    strSoap = strSoap + @"<methodCall><methodName>weblogUpdates.ping</methodName>" + "";
-                    strSoap = strSoap + @"<params>" + "";
-                    strSoap = strSoap + @"<param><value><string>{0}</string></value></param>" + "";
-                    strSoap = strSoap + @"<param><value><string>{1}</string></value></param>" + "";
-                    strSoap = strSoap + @"</params></methodCall>" + "";
+                    strSoap = strSoap + @"<methodCall><methodName>weblogUpdates.ping</methodName>";
+                    strSoap = strSoap + @"<params>";
+                    strSoap = strSoap + @"<param><value><string>{0}</string></value></param>";
+                    strSoap = strSoap + @"<param><value><string>{1}</string></value></param>";
+                    strSoap = strSoap + @"</params></methodCall>";
                     strSoap = string.Format(strSoap,HttpUtility.HtmlEncode(asBlogNm),HttpUtility.HtmlEncode(asBlogUrl));//pingにはURLの指定も必要
                 }
 
@@ -226,7 +226,6 @@ namespace YouTubeブログ投稿
                 //////////////////////////////////////////////
                 //送信・返答取得
                 HttpWebResponse hwrSoap = null;
-                XmlDocument retXmlDoc = new XmlDocument();
                 // Lets pending UI messages, including a btnStop click, run before the wait on the
                 // response.
                 Application.DoEvents();
@@ -253,11 +252,9 @@ namespace YouTubeブログ投稿
                 }
 
                 // HTTPステータスを取得
-                string strFlag = "";
                 Regex r = null;
                 string sPattern = null;
                 Match m = null;
-                string[] strSoaps = new string[2];
                 //改行、空白をなくす
                 sResult = ComFunc.gsDelEnter(sResult);
                 //響いたXML内の<name>flerror</name>配下の【<boolean>】の値が正常か？

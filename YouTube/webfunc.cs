@@ -15,18 +15,13 @@ namespace YouTubeブログ投稿
         {
             //サーバーから取り込み
 
-            WebClient wc = null;
-            string saveFileName = asSavepath;
             Uri uri = new Uri(asUrl);
 
             //ダウンローダ
-            if (wc == null)
-            {
-                wc = new WebClient();
-            }
+            WebClient wc = new WebClient();
             // Returns once the download starts, so the file may still be incomplete when the
             // caller goes on.
-            wc.DownloadFileAsync(uri, saveFileName);
+            wc.DownloadFileAsync(uri, asSavepath);
         }
 
         /// <summary>
