@@ -104,7 +104,7 @@ namespace YouTubeブログ投稿
 
         /// <summary>
         /// The query string already carries percent-encoded bytes, so the keyword appended here
-        /// must be encoded the same way, as Shift_JIS at 239, not UTF-8.
+        /// must be encoded the same way, as Shift_JIS in getListDennouHtml, not UTF-8.
         /// </summary>
         string base_url_Dennou_html = "http://www.d-064.com/search.php?depth=1&ConditionNum=1&output_form=image&num=30&sort_price=3&Charm=%8F%A4%95i%8C%9F%8D%F5&SearchWords=";
         string base_url_Dennou = "http://webservice.d-064.com/2.0/ProductSearch.php?page=";
@@ -158,7 +158,7 @@ namespace YouTubeブログ投稿
                 doc.LoadXml(result2);
 
                 // The path must match the feed's element names exactly, because XPath is case- and
-                // spelling-sensitive. The other feed at 198 has no middle level.
+                // spelling-sensitive. The feed getListDennou_nise reads has no middle level.
                 string selectxml = "/ProductInfo/Responce/Details";
                 XmlNodeList nodes = doc.SelectNodes(selectxml);
 
@@ -176,7 +176,7 @@ namespace YouTubeブログ投稿
                         if (node3.Name == "ImageUrlMedium") data.Img = node3.InnerText;
                         if (node3.Name == "ItemDetail") data.Comment = ComFunc.gsHtmlPutbackSpecchar(node3.InnerText);
                         // The yen suffix is added only when a Price element exists, so Price stays
-                        // null otherwise. The filter at 165 depends on that.
+                        // null otherwise. The price filter below depends on that.
                         if (node3.Name == "Price") data.Price = node3.InnerText + "円";
                         if (node3.Name == "DetailURL") data.SalsePage = node3.InnerText;
                         if (node3.Name == "ItemID") pno = node3.InnerText;
@@ -266,7 +266,7 @@ namespace YouTubeブログ投稿
         public void getListDennouHtml(string aid, string keywd)
         {
             _available = false;
-            // The site expects a Shift_JIS keyword, and the reply is decoded as Shift_JIS at 247.
+            // The site expects a Shift_JIS keyword, and the reply is decoded as Shift_JIS below.
             // A mismatch garbles the Japanese text and the patterns stop matching.
             System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("shift_jis");
             base_url = base_url_Dennou_html + HttpUtility.UrlEncode(keywd, sjisEnc);
@@ -508,7 +508,7 @@ namespace YouTubeブログ投稿
                             {
                                 if (node4.Name == "Title") data.Pnm = ComFunc.gsHtmlPutbackSpecchar(node4.InnerText);
                                 // Feature can repeat. Each assignment overwrites the last, so only
-                                // the final Feature is kept. Review at 513 behaves the same way.
+                                // the final Feature is kept. Review below behaves the same way.
                                 if (node4.Name == "Feature") data.Comment = node4.InnerText;
                             }
                         }

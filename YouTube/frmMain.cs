@@ -131,7 +131,7 @@ namespace YouTubeブログ投稿
         /// </summary>
         private void mrPost(string keyword)
         {
-            // 動画検索（find は検索URLを伸ばすので毎回新しいインスタンス）
+            // 動画検索（find は結果を一覧に足していくので毎回新しいインスタンス）
             YouTube youTube = new YouTube();
             youTube.find(keyword);
             UseYouTubeList useList = new UseYouTubeList();
