@@ -750,8 +750,8 @@ namespace YouTubeブログ投稿
             _available = false;
             // Both the keyword and the response use EUC-JP. The pattern below is matched against
             // the decoded text, so the encodings must agree.
-            System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("euc-jp");
-            base_url = base_url_Infotop + HttpUtility.UrlEncode(keywd, sjisEnc);
+            System.Text.Encoding eucEnc = System.Text.Encoding.GetEncoding("euc-jp");
+            base_url = base_url_Infotop + HttpUtility.UrlEncode(keywd, eucEnc);
 
             try
             {

@@ -17,10 +17,10 @@ namespace YouTubeブログ投稿
         {
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnReg = new System.Windows.Forms.Button();
-            this.grpAffSevice = new System.Windows.Forms.GroupBox();
+            this.grpInterval = new System.Windows.Forms.GroupBox();
             this.txtTime = new System.Windows.Forms.NumericUpDown();
             this.label3 = new System.Windows.Forms.Label();
-            this.grpAffSevice.SuspendLayout();
+            this.grpInterval.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtTime)).BeginInit();
             this.SuspendLayout();
             // 
@@ -44,17 +44,17 @@ namespace YouTubeブログ投稿
             this.btnReg.UseVisualStyleBackColor = true;
             this.btnReg.Click += new System.EventHandler(this.btnReg_Click);
             // 
-            // grpAffSevice
+            // grpInterval
             // 
-            this.grpAffSevice.Controls.Add(this.txtTime);
-            this.grpAffSevice.Controls.Add(this.label3);
-            this.grpAffSevice.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.grpAffSevice.Location = new System.Drawing.Point(12, 12);
-            this.grpAffSevice.Name = "grpAffSevice";
-            this.grpAffSevice.Size = new System.Drawing.Size(295, 78);
-            this.grpAffSevice.TabIndex = 59;
-            this.grpAffSevice.TabStop = false;
-            this.grpAffSevice.Text = "投稿間隔　タイマー設定";
+            this.grpInterval.Controls.Add(this.txtTime);
+            this.grpInterval.Controls.Add(this.label3);
+            this.grpInterval.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.grpInterval.Location = new System.Drawing.Point(12, 12);
+            this.grpInterval.Name = "grpInterval";
+            this.grpInterval.Size = new System.Drawing.Size(295, 78);
+            this.grpInterval.TabIndex = 59;
+            this.grpInterval.TabStop = false;
+            this.grpInterval.Text = "投稿間隔　タイマー設定";
             // 
             // txtTime
             // 
@@ -91,18 +91,18 @@ namespace YouTubeブログ投稿
             this.ControlBox = false;
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnReg);
-            this.Controls.Add(this.grpAffSevice);
+            this.Controls.Add(this.grpInterval);
             this.Name = "frmConfContribution";
             this.Text = "自動投稿設定";
             this.Load += new System.EventHandler(this.frmConfContribution_Load);
-            this.grpAffSevice.ResumeLayout(false);
+            this.grpInterval.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtTime)).EndInit();
             this.ResumeLayout(false);
         }
 
         internal System.Windows.Forms.Button btnCancel;
         internal System.Windows.Forms.Button btnReg;
-        private System.Windows.Forms.GroupBox grpAffSevice;
+        private System.Windows.Forms.GroupBox grpInterval;
         public System.Windows.Forms.Label label3;
         internal System.Windows.Forms.NumericUpDown txtTime;
     }

@@ -11,7 +11,7 @@ namespace YouTubeブログ投稿
 	/// </summary>
 	public class frmConfTitle : System.Windows.Forms.Form
 	{
-        System.Windows.Forms.GroupBox grpAffSevice;
+        System.Windows.Forms.GroupBox grpTitle;
 
 		
         public System.Windows.Forms.Label label3;
@@ -100,7 +100,7 @@ namespace YouTubeブログ投稿
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.grpAffSevice = new System.Windows.Forms.GroupBox();
+            this.grpTitle = new System.Windows.Forms.GroupBox();
             this.txtTitle3 = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.txtTitle2 = new System.Windows.Forms.TextBox();
@@ -109,24 +109,24 @@ namespace YouTubeブログ投稿
             this.txtTitle1 = new System.Windows.Forms.TextBox();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnReg = new System.Windows.Forms.Button();
-            this.grpAffSevice.SuspendLayout();
+            this.grpTitle.SuspendLayout();
             this.SuspendLayout();
             // 
-            // grpAffSevice
+            // grpTitle
             // 
-            this.grpAffSevice.Controls.Add(this.txtTitle3);
-            this.grpAffSevice.Controls.Add(this.label2);
-            this.grpAffSevice.Controls.Add(this.txtTitle2);
-            this.grpAffSevice.Controls.Add(this.label1);
-            this.grpAffSevice.Controls.Add(this.label3);
-            this.grpAffSevice.Controls.Add(this.txtTitle1);
-            this.grpAffSevice.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.grpAffSevice.Location = new System.Drawing.Point(12, 12);
-            this.grpAffSevice.Name = "grpAffSevice";
-            this.grpAffSevice.Size = new System.Drawing.Size(459, 128);
-            this.grpAffSevice.TabIndex = 3;
-            this.grpAffSevice.TabStop = false;
-            this.grpAffSevice.Text = "タイトル";
+            this.grpTitle.Controls.Add(this.txtTitle3);
+            this.grpTitle.Controls.Add(this.label2);
+            this.grpTitle.Controls.Add(this.txtTitle2);
+            this.grpTitle.Controls.Add(this.label1);
+            this.grpTitle.Controls.Add(this.label3);
+            this.grpTitle.Controls.Add(this.txtTitle1);
+            this.grpTitle.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.grpTitle.Location = new System.Drawing.Point(12, 12);
+            this.grpTitle.Name = "grpTitle";
+            this.grpTitle.Size = new System.Drawing.Size(459, 128);
+            this.grpTitle.TabIndex = 3;
+            this.grpTitle.TabStop = false;
+            this.grpTitle.Text = "タイトル";
             // 
             // txtTitle3
             // 
@@ -226,12 +226,12 @@ namespace YouTubeブログ投稿
             this.ControlBox = false;
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnReg);
-            this.Controls.Add(this.grpAffSevice);
+            this.Controls.Add(this.grpTitle);
             this.Name = "frmConfTitle";
             this.Text = "タイトル設定";
             this.Load += new System.EventHandler(this.frmConfTitle_Load);
-            this.grpAffSevice.ResumeLayout(false);
-            this.grpAffSevice.PerformLayout();
+            this.grpTitle.ResumeLayout(false);
+            this.grpTitle.PerformLayout();
             this.ResumeLayout(false);
 
         }
