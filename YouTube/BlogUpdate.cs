@@ -571,8 +571,6 @@ namespace YouTubeブログ投稿
         }
         private string createWSSE2(string strID, string strPw)
         {
-           string strWSSEToken="";
-
             //WSSE形式のトークンを作成(Atom)
             //生成•作成日時を取得
             RandomStringClass rnd = new RandomStringClass();

@@ -367,7 +367,6 @@ namespace YouTubeブログ投稿
         /// </summary>
         private Product getDennoPrice(string url, Product data)
         {
-            System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("shift_jis");
             base_url = url;
 
             try
